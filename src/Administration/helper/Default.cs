@@ -21,16 +21,16 @@ namespace Administration.helper
         /// <returns></returns>
         public static string ReadDefaultLanguage()
         {
-            if (XmlHelper<object>.Read(LanguageDefine, "Setting", "") == "")
+            if (NorviTra.SignIn.SignInLanguageAdmin.Read(LanguageDefine, "Setting", "") == "")
             {
                 _DefaultLanguage = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-                XmlHelper<object>.Update(LanguageDefine, "Setting", "", _DefaultLanguage);
+                NorviTra.SignIn.SignInLanguageAdmin.updateinfo(LanguageDefine, "Setting", "", _DefaultLanguage);
                 WriteDefaultLanguage(_DefaultLanguage);
                 return _DefaultLanguage;
             }
             else
             {
-                string DefaultLanguage = XmlHelper<object>.Read(LanguageDefine, "DefaultLanguage", "");
+                string DefaultLanguage = NorviTra.SignIn.SignInLanguageAdmin.Read(LanguageDefine, "DefaultLanguage", "");
                 _DefaultLanguage = (DefaultLanguage == "en-US" || DefaultLanguage == "zh-CN") ? DefaultLanguage : "en-US";
                 return _DefaultLanguage;
             }
@@ -41,7 +41,7 @@ namespace Administration.helper
         /// <param name="lang"></param>
         public static void WriteDefaultLanguage(string lang)
         {
-            XmlHelper<object>.Update(LanguageDefine, "DefaultLanguage", "", lang);
+            NorviTra.SignIn.SignInLanguageAdmin.updateinfo(LanguageDefine, "DefaultLanguage", "", lang);
         }
         /// <summary>
         /// 修改本地保存的配置文件
@@ -56,7 +56,7 @@ namespace Administration.helper
                 aa?.SetValue(value, value);
             }
             catch { }
-            XmlHelper<object>.Update(LanguageDefine, "Valve/" + node, "", value.ToString());
+            NorviTra.SignIn.SignInLanguageAdmin.updateinfo(LanguageDefine, "Valve/" + node, "", value.ToString());
         }
         /// <summary>
         /// 获取语言字段

@@ -18,7 +18,7 @@ namespace NorviTra.SignIn
                 // referenced by the file.
                 xml.XmlResolver = null;
                 xml.Load(path);
-                XmlNode xn = xml.SelectSingleNode(node);
+                XmlNode xn = xml.DocumentElement.SelectSingleNode(node);
                 // An empty attribute name selects the node's text; otherwise the named attribute's
                 // value is read. A missing node or attribute throws, is logged, and the method
                 // returns an empty string.
@@ -38,7 +38,7 @@ namespace NorviTra.SignIn
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(path);
-                XmlNode oldNode = doc.SelectSingleNode(node);
+                XmlNode oldNode = doc.DocumentElement.SelectSingleNode(node);
                 // Only the node's text is replaced, so the attribute argument has no effect here;
                 // a missing node throws and the file is left unsaved.
                 oldNode.InnerText = value;

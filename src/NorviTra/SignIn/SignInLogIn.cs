@@ -26,16 +26,16 @@ namespace NorviTra.SignIn
 			switch (languge)
 			{
 				case "cn":
-					languge = "zh cn";
+					languge = "zh-cn";
 					break;
 				case "chs":
-					languge = "zh chs";
+					languge = "zh-chs";
 					break;
 				case "en":
 					languge = "en";
 					break;
 				case "cht":
-					languge = "zh cht";
+					languge = "zh-cht";
 					break;
 				case "kor":
 					languge = "kor";
@@ -46,7 +46,7 @@ namespace NorviTra.SignIn
 				default:
 					break;
 			}
-			languge = (languge == "zh cn" ? languge : "zh chs");
+			languge = (languge == "zh-cn" ? languge : "zh-chs");
 			accountNumber = string.Empty;
 			userId = string.Empty;
 			head_pic = string.Empty;
@@ -94,16 +94,16 @@ namespace NorviTra.SignIn
 				switch (languge)
 				{
 					case "cn":
-						languge = "zh cn";
+						languge = "zh-cn";
 						break;
 					case "chs":
-						languge = "zh chs";
+						languge = "zh-chs";
 						break;
 					case "en":
 						languge = "en";
 						break;
 					case "cht":
-						languge = "zh cht";
+						languge = "zh-cht";
 						break;
 					case "kor":
 						languge = "kor";
@@ -114,7 +114,7 @@ namespace NorviTra.SignIn
 					default:
 						break;
 				}
-				languge = (languge == "zh cn" ? languge : "zh chs");
+				languge = (languge == "zh-cn" ? languge : "zh-chs");
 				SignInStruct.appKey = appKey;
 				SignInStruct.appId = appId;
 				SignInLanguageAdmin._DefaultLanguage = languge;

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Administration.helper;
 using Administration.Properties;
 using SignIn.Forms;
+using language = Administration.helper.language;
 
 namespace SignIn.Forms
 {

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Administration.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Administration.Tests
+{
+    /// <summary>
+    /// Test helpers: find a control by name, pump the message loop, answer the program's popups.
+    /// </summary>
+    internal static class Ui
+    {
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds or the time runs out.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers every FormPopup it shows with the given button;
+        /// returns the popups' texts in order.
+        /// </summary>
+        public static List<string> AnswerPopups(Action action, string button = "Determine")
+        {
+            List<string> texts = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (FormPopup popup in Application.OpenForms.OfType<FormPopup>().ToList())
+                    {
+                        if (!popup.Visible || popup.Tag != null) continue;
+                        popup.Tag = "answered";
+                        texts.Add(Find<Label>(popup, "text").Text);
+                        Find<Button>(popup, button).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
