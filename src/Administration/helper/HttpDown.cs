@@ -246,9 +246,8 @@ namespace Administration.helper
                 }
                 stream.Close();
                 s.Close();
-                string[] files = Directory.GetFiles(currentPath, "Update_V*.exe");
                 //启动更新程序
-                ProcessStartInfo startinfo = new ProcessStartInfo(files[0], "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
+                ProcessStartInfo startinfo = new ProcessStartInfo(Exe, "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 Application.Exit();
                 return true;
@@ -287,14 +286,8 @@ namespace Administration.helper
                 }
                 stream.Close();
                 s.Close();
-                string[] files = Directory.GetFiles(currentPath, "Update_V*.exe");
-                if (files.Length == 0)
-                {
-                    Public.Tipsshow(language.ErrorMsg1);
-                    return false;
-                }
                 //启动更新程序
-                ProcessStartInfo startinfo = new ProcessStartInfo(files[0], "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
+                ProcessStartInfo startinfo = new ProcessStartInfo(Exe, "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 pro.WaitForExit(); //等待进程退出
                 int temp = pro.ExitCode;

@@ -343,13 +343,13 @@ namespace SignIn.Forms
                     times--;
                     if (BtnGetVerificationCode.InvokeRequired)
                     {
-                        // _RIS is a template whose "xxx" is replaced by the seconds left.
-                        Action<string> actionDelegate = (x) => { BtnGetVerificationCode.Text = helper.language._RIS.Replace("xxx", x); };
+                        // _RIS is a template whose "{0}" is replaced by the seconds left.
+                        Action<string> actionDelegate = (x) => { BtnGetVerificationCode.Text = helper.language._RIS.Replace("{0}", x); };
                         BtnGetVerificationCode.Invoke(actionDelegate, times.ToString());
                     }
                     else
                     {
-                        BtnGetVerificationCode.Text = helper.language._RIS.Replace("xxx", times.ToString());
+                        BtnGetVerificationCode.Text = helper.language._RIS.Replace("{0}", times.ToString());
                     }
                     System.Threading.Thread.Sleep(1000);
 
