@@ -58,6 +58,15 @@ namespace Administration.Forms
             afterSales.Language = Default._DefaultLanguage == "zh-CN" ? "zh" : "en";
 
             Localization.RefreshFormLanguage(this);
+
+            // TabControlExt paints over its tab strip: one button a page, in the strip, selects it.
+            foreach (TabPage page in TabControlMain.TabPages)
+            {
+                Button nav = new Button { Text = page.Text, FlatStyle = FlatStyle.Flat, Size = new Size(120, 30), Location = new Point(10 + 125 * TabControlMain.TabPages.IndexOf(page), 10) };
+                nav.Click += (s, e) => TabControlMain.SelectedTab = page;
+                Controls.Add(nav);
+                nav.BringToFront();
+            }
         }
 
         protected override void OnShown(EventArgs e)
