@@ -12,3 +12,7 @@ if [ -n "$missing" ]; then
 fi
 
 dotnet build Administration.slnx -nologo -v q
+
+# CUPS is the spooler here (the printers, the installers and the winspool stand-in use it).
+pgrep -x cupsd >/dev/null || cupsd
+for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done

@@ -3,4 +3,4 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 source ./setup.sh
-xvfb-run -a dotnet test Administration.slnx --no-build
+MONO_IOMAP=all xvfb-run -a dotnet test Administration.slnx --no-build

@@ -54,7 +54,7 @@ namespace Administration.helper
                     return false;
                 }
                 //启动安装工具进行安装
-                ProcessStartInfo startinfo = new ProcessStartInfo(files[0], "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
+                ProcessStartInfo startinfo = new ProcessStartInfo(Path.GetFullPath(files[0]), "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 pro.WaitForExit(); //等待进程退出
                 int temp = pro.ExitCode;
@@ -116,9 +116,9 @@ namespace Administration.helper
                         Model = "AX32-" + Model;
                     }
                     System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
-                    info.FileName = driverpath;
+                    info.FileName = Path.GetFullPath(driverpath);
                     info.Arguments = "installdriver -d \"HPRT-" + Model + "\" -m " + Model + " -c " + com + " -a";
-                    info.WorkingDirectory = path;
+                    info.WorkingDirectory = Path.GetFullPath(path);
                     info.UseShellExecute = false;
                     info.RedirectStandardOutput = true;
                     info.CreateNoWindow = true;
@@ -199,7 +199,7 @@ namespace Administration.helper
                 {
                     System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
                     info.WindowStyle = ProcessWindowStyle.Hidden;
-                    info.FileName = driverpath;
+                    info.FileName = Path.GetFullPath(driverpath);
                     info.Arguments = "/q";
                     info.UseShellExecute = true;
                     using (Process p = new Process())
@@ -247,7 +247,7 @@ namespace Administration.helper
                 stream.Close();
                 s.Close();
                 //启动更新程序
-                ProcessStartInfo startinfo = new ProcessStartInfo(Exe, "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
+                ProcessStartInfo startinfo = new ProcessStartInfo(Path.GetFullPath(Exe), "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 Application.Exit();
                 return true;
@@ -287,7 +287,7 @@ namespace Administration.helper
                 stream.Close();
                 s.Close();
                 //启动更新程序
-                ProcessStartInfo startinfo = new ProcessStartInfo(Exe, "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
+                ProcessStartInfo startinfo = new ProcessStartInfo(Path.GetFullPath(Exe), "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 pro.WaitForExit(); //等待进程退出
                 int temp = pro.ExitCode;

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Administration.helper;
+using NorviTra.SignIn;
+using SignIn.Forms;
+using Xunit;
+using language = Administration.helper.language;
+
+namespace Administration.Tests
+{
+    [Collection("vendor server")]
+    public class AccountTests : IDisposable
+    {
+        private readonly VendorServer server;
+        private readonly string home = Directory.GetCurrentDirectory();
+
+        public AccountTests(VendorServer server)
+        {
+            this.server = server;
+            string dir = Path.Combine(Path.GetTempPath(), "account-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Registration"), Path.Combine(dir, "Registration"));
+            Directory.SetCurrentDirectory(dir);
+            SignInPublic.urlRegister = SignInPublic.urlRegisterHttp = VendorServer.Url + "/interface/Sample";
+            SignInPublic.IShttp = false;
+            SignInStruct.appId = "10001";
+            SignInLanguageAdmin._DefaultLanguage = "zh-chs";
+            language._RIS = "Resend in {0}s";
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(home);
+        }
+
+        /// <summary>
+        /// Fills the account box, sends a code and checks the countdown; returns the code sent.
+        /// </summary>
+        private string SendCode(Form form, string account)
+        {
+            Ui.Find<TextBox>(form, "TxtPhoneNumber").Text = account;
+            Button send = Ui.Find<Button>(form, "BtnGetVerificationCode");
+            Assert.Empty(Ui.AnswerPopups(() => send.PerformClick()));
+            Assert.True(Ui.WaitFor(() => Regex.IsMatch(send.Text, @"^Resend in \d+s$")), send.Text);
+            return server.Code(account);
+        }
+
+        private static void EnterPasswords(Form form, string password)
+        {
+            Ui.Find<TextBox>(form, "TxtPassword").Text = password;
+            Ui.Find<TextBox>(form, "TxtDuplicatepassword").Text = password;
+        }
+
+        private static DialogResult LogIn(string account, string password)
+        {
+            using (FormLogIn form = new FormLogIn())
+            {
+                form.Show();
+                Ui.Find<TextBox>(form, "TxtPhoneNumber").Text = account;
+                Ui.Find<TextBox>(form, "TxtPassword").Text = password;
+                Ui.AnswerPopups(() => Ui.Find<Button>(form, "BtnLogIn").PerformClick());
+                return form.DialogResult;
+            }
+        }
+
+        [Fact]
+        public void RegisterLogInSignInAgainAutomaticallyAndResetThePassword()
+        {
+            string phone = "138" + new Random().Next(10000000, 99999999);
+            FormRegister register = new FormRegister();
+            register.Show();
+            string code = SendCode(register, phone);
+            Ui.Find<TextBox>(register, "TxtVerificationCode").Text = code;
+            EnterPasswords(register, "secret12");
+            Assert.Equal(new[] { "Registered" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
+
+            Assert.Equal(DialogResult.OK, LogIn(phone, "secret12"));
+            Assert.True(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
+            Assert.Equal(phone, SignInPublic.userName);
+
+            FormResetPassword reset = new FormResetPassword();
+            reset.Show();
+            code = SendCode(reset, phone);
+            EnterPasswords(reset, "newpass34");
+            Ui.Find<TextBox>(reset, "TxtVerificationCode").Text = code;
+            Assert.Equal(new[] { "The password has been reset" }, Ui.AnswerPopups(() => Ui.Find<Button>(reset, "BtnSure").PerformClick()));
+
+            Assert.False(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
+            Assert.Equal(DialogResult.OK, LogIn(phone, "newpass34"));
+        }
+
+        [Fact]
+        public void RegisteringWithAWrongCodeFails()
+        {
+            string mail = "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+            using (FormRegister register = new FormRegister())
+            {
+                register.Show();
+                string code = SendCode(register, mail);
+                Ui.Find<TextBox>(register, "TxtVerificationCode").Text = code == "000000" ? "111111" : "000000";
+                EnterPasswords(register, "secret12");
+                Assert.Equal(new[] { "The verification code is wrong" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
+            }
+            Assert.NotEqual(DialogResult.OK, LogIn(mail, "secret12"));
+        }
+    }
+}
