@@ -53,18 +53,6 @@ namespace Administration.Tests
             Ui.Find<TextBox>(form, "TxtDuplicatepassword").Text = password;
         }
 
-        private static DialogResult LogIn(string account, string password)
-        {
-            using (FormLogIn form = new FormLogIn())
-            {
-                form.Show();
-                Ui.Find<TextBox>(form, "TxtPhoneNumber").Text = account;
-                Ui.Find<TextBox>(form, "TxtPassword").Text = password;
-                Ui.AnswerPopups(() => Ui.Find<Button>(form, "BtnLogIn").PerformClick());
-                return form.DialogResult;
-            }
-        }
-
         [Fact]
         public void RegisterLogInSignInAgainAutomaticallyAndResetThePassword()
         {
@@ -76,7 +64,7 @@ namespace Administration.Tests
             EnterPasswords(register, "secret12");
             Assert.Equal(new[] { "Registered" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
 
-            Assert.Equal(DialogResult.OK, LogIn(phone, "secret12"));
+            Assert.Equal(DialogResult.OK, FormLogInTests.LogIn(phone, "secret12", out _));
             Assert.True(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
             Assert.Equal(phone, SignInPublic.userName);
 
@@ -88,7 +76,7 @@ namespace Administration.Tests
             Assert.Equal(new[] { "The password has been reset" }, Ui.AnswerPopups(() => Ui.Find<Button>(reset, "BtnSure").PerformClick()));
 
             Assert.False(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
-            Assert.Equal(DialogResult.OK, LogIn(phone, "newpass34"));
+            Assert.Equal(DialogResult.OK, FormLogInTests.LogIn(phone, "newpass34", out _));
         }
 
         [Fact]
@@ -103,7 +91,7 @@ namespace Administration.Tests
                 EnterPasswords(register, "secret12");
                 Assert.Equal(new[] { "The verification code is wrong" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
             }
-            Assert.NotEqual(DialogResult.OK, LogIn(mail, "secret12"));
+            Assert.NotEqual(DialogResult.OK, FormLogInTests.LogIn(mail, "secret12", out _));
         }
     }
 }

@@ -28,7 +28,10 @@ namespace Administration.Tests
             Directory.SetCurrentDirectory(home);
         }
 
-        private static DialogResult LogIn(string account, string password, out System.Collections.Generic.List<string> popups)
+        /// <summary>
+        /// Fills the sign-in dialog and clicks its login button; returns how it closed.
+        /// </summary>
+        internal static DialogResult LogIn(string account, string password, out System.Collections.Generic.List<string> popups)
         {
             using (FormLogIn form = new FormLogIn())
             {
