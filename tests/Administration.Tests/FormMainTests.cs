@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Administration.Controls;
+using Administration.Forms;
+using Administration.helper;
+using Xunit;
+using language = Administration.helper.language;
+
+namespace Administration.Tests
+{
+    /// <summary>
+    /// The jobs of the main window's pages, through FormMain as the program shows it.
+    /// </summary>
+    [Collection("vendor server")]
+    public class FormMainTests
+    {
+        public FormMainTests()
+        {
+            Program.DriverServerUrl = VendorServer.Url + "/driver/";
+            language.Installing = "Installing...";
+            language.SuccessfulInstallation = "Installed";
+            language.InstallationFailure = "Installation failed";
+            language.Unloaded = "Uninstalled";
+            language.Uninstallint = "Not installed";
+            language.UnpluggingUSB = "Unplug the USB cable";
+            language.Normal = "Normal";
+            language.RepairFailed = "Failed";
+            language.Suspend = "Paused";
+            VendorServer.Lp("lpadmin", "-p N41 -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd");
+        }
+
+        /// <summary>
+        /// Waits for the page row of that type whose model label reads the model.
+        /// </summary>
+        private static T Row<T>(FormMain main, string model) where T : Control
+        {
+            T row = null;
+            Assert.True(Ui.WaitFor(() => (row = main.Controls.Find("TxtModel", true).Where(l => l.Text == model).Select(l => l.Parent).OfType<T>().FirstOrDefault()) != null), model);
+            return row;
+        }
+
+        private static void Select(FormMain main, string page)
+        {
+            Ui.Find<TabControl>(main, "TabControlMain").SelectedTab = Ui.Find<TabPage>(main, page);
+        }
+
+        [Fact]
+        public void TheDriversPageInstallsAndUninstallsADriver()
+        {
+            VendorServer.Lp("lpadmin", "-x TP80");
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                DriverInstallation_WasInstalled row = Row<DriverInstallation_WasInstalled>(main, "TP80");
+                Label state = Ui.Find<Label>(row, "TxtState");
+                Assert.Equal("Not installed", state.Text);
+
+                Ui.Find<Button>(row, "BtnRenew").PerformClick();
+                Assert.True(Ui.WaitFor(() => state.Text == "Installed", 30), state.Text);
+                Assert.Contains("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
+
+                Ui.Find<Button>(row, "BtnUnload").PerformClick();
+                Assert.True(Ui.WaitFor(() => state.Text == "Uninstalled", 30), state.Text);
+                Assert.DoesNotContain("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
+            }
+        }
+
+        [Fact]
+        public void ThePrintersPageInstallsTheUsbAndTheBluetoothDeviceAndPrintsATestPage()
+        {
+            VendorServer.Lp("lpadmin", "-x TP80");
+            VendorServer.Lp("lpadmin", "-x HPRT-HM-E200");
+            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(pdf);
+            int pages = Directory.GetFiles(pdf).Length;
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                Select(main, "tabPrinters");
+                foreach (string model in new[] { "TP80", "HM-E200" })
+                {
+                    Label state = Ui.Find<Label>(Row<PrinterManagement_Download>(main, model), "TxtState");
+                    var popups = Ui.AnswerPopups(() =>
+                    {
+                        Ui.Find<Button>(state.Parent, "BtnInstall").PerformClick();
+                        Assert.True(Ui.WaitFor(() => state.Text == "Installed", 30), state.Text);
+                    });
+                    Assert.Equal(model == "TP80" ? new[] { "Unplug the USB cable" } : new string[0], popups);
+                }
+                Assert.Contains("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
+                Assert.Contains("printer HPRT-HM-E200 ", VendorServer.Lp("lpstat", "-p"));
+
+                Ui.Find<Button>(Row<PrinterManagement_Single>(main, "N41"), "BtnPrintTestPage").PerformClick();
+                Assert.True(Ui.WaitFor(() => Directory.GetFiles(pdf).Length > pages, 30));
+            }
+        }
+
+        [Fact]
+        public void DiagnosticsShowsAnIdlePrinterNormalAndAStoppedOneWithItsMessage()
+        {
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                Select(main, "tabDiagnostics");
+                Ui.Find<ComboBox>(main, "cmbPrinter").SelectedItem = "N41";
+                Control task = Ui.Find<Control>(main, "pdc_Task");
+                try
+                {
+                    foreach (var (stopped, status, message) in new[] { (false, "Normal", ""), (true, "Failed", "Paused") })
+                    {
+                        VendorServer.Lp(stopped ? "cupsdisable" : "cupsenable", "N41");
+                        Ui.Find<Button>(main, "btnStart").PerformClick();
+                        Assert.True(Ui.WaitFor(() => Ui.Find<Label>(task, "lbl_Status").Text == status, 30), Ui.Find<Label>(task, "lbl_Status").Text);
+                        Assert.Equal(message, Ui.Find<Label>(task, "lbl_ErrorMsg").Text);
+                        Ui.MouseDown(Ui.Find<Button>(main, "btn_Cancel"));
+                    }
+                }
+                finally
+                {
+                    VendorServer.Lp("cupsenable", "N41");
+                }
+            }
+        }
+
+        [Fact]
+        public void AFailedUpgradeSaysSoAndOffersTheButtonAgain()
+        {
+            using (Form form = new Form())
+            {
+                DriverInstallation_WasInstalled row = new DriverInstallation_WasInstalled { Model = "TP80", Url = "http://127.0.0.1:9/driver.EXE", SilentUrl = "" };
+                form.Controls.Add(row);
+                form.Show();
+                Label state = Ui.Find<Label>(row, "TxtState");
+
+                Ui.Find<Button>(row, "BtnRenew").PerformClick();
+
+                Assert.Equal("Installing...", state.Text);
+                Assert.True(Ui.WaitFor(() => state.Text == "Installation failed", 30), state.Text);
+                Assert.True(Ui.Find<Button>(row, "BtnRenew").Visible);
+            }
+        }
+
+        [Fact]
+        public void TheUpdaterAndAnExeDownloadAreStartedFromWhereTheyWereSaved()
+        {
+            string url = VendorServer.Url + "/driver/update/Administration_U.exe";
+            Assert.True(Task.Run(() => HttpDown.HttpDownloadUpdate(url)).Result);
+            string updaterLog = AppDomain.CurrentDomain.BaseDirectory + "Change/updater.log";
+            Assert.True(Ui.WaitFor(() => File.Exists(updaterLog), 30));
+            Assert.StartsWith("/P=", File.ReadAllText(updaterLog));
+
+            Assert.True(HttpDown.HttpDownloadExe(url));
+        }
+
+        [Fact]
+        public void ThePopupCanBeDragged()
+        {
+            using (FormPopup popup = new FormPopup("text"))
+            {
+                popup.Show();
+                Ui.MouseDown(Ui.Find<Control>(popup, "DragZone"));
+            }
+        }
+    }
+}
