@@ -29,7 +29,10 @@ namespace Administration.Tests
             language.Normal = "Normal";
             language.RepairFailed = "Failed";
             language.Suspend = "Paused";
+            // N41 is the default: Mono keeps the first printer it saw as its default when there is
+            // none, and a new PrintDocument fails once that printer is deleted.
             VendorServer.Lp("lpadmin", "-p N41 -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd");
+            VendorServer.Lp("lpadmin", "-d N41");
         }
 
         /// <summary>
