@@ -97,7 +97,7 @@ namespace Administration.Tests
                 Assert.Contains("printer HPRT-HM-E200 ", VendorServer.Lp("lpstat", "-p"));
 
                 Ui.Find<Button>(Row<PrinterManagement_Single>(main, "N41"), "BtnPrintTestPage").PerformClick();
-                Assert.True(Ui.WaitFor(() => Directory.GetFiles(pdf).Length > pages, 30));
+                Assert.True(Ui.WaitFor(() => Directory.GetFiles(pdf).Length > pages && VendorServer.Lp("lpstat", "-o N41") == "", 30));
             }
         }
 
