@@ -62,6 +62,11 @@ def sign_in_api(form):
     return reply(False, "Unknown request " + fun)
 
 
+def load_drivers():
+    with open(os.path.join(HERE, "drivers.json")) as f:
+        return json.load(f)
+
+
 def package(model, version):
     """A zip with the password PWD: the installer as each program's name, and the printer's name."""
     folder = tempfile.mkdtemp()
@@ -96,15 +101,14 @@ class Handler(BaseHTTPRequestHandler):
         base = "http://%s:%d/driver/" % self.server.server_address
         parts = [unquote(p) for p in self.path.split("?")[0].split("/") if p]
         if parts == ["driver", "drivers.json"]:
-            with open(os.path.join(HERE, "drivers.json")) as f:
-                drivers = json.load(f)
+            drivers = load_drivers()
             for d in drivers:
                 for key in ("Url", "SilentUrl"):
                     if d[key]:
                         d[key] = base + "packages/" + quote(d["Model"]) + "/" + d[key]
             self.send({"Version": self.server.version, "UpdateUrl": base + "update/Administration_U.exe", "Drivers": drivers})
         elif len(parts) == 4 and parts[:2] == ["driver", "packages"]:
-            version = next((d["Version"] for d in json.load(open(os.path.join(HERE, "drivers.json"))) if d["Model"] == parts[2]), "1.0")
+            version = next((d["Version"] for d in load_drivers() if d["Model"] == parts[2]), "1.0")
             self.send(package(parts[2], version), "application/zip")
         elif parts == ["driver", "update", "Administration_U.exe"]:
             with open(INSTALLER, "rb") as f:
