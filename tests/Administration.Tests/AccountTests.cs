@@ -1,11 +1,15 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Administration.Forms;
+using Administration.Forms.Popup;
 using Administration.helper;
 using NorviTra.SignIn;
 using SignIn.Forms;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 using language = Administration.helper.language;
 
 namespace Administration.Tests
@@ -53,16 +57,26 @@ namespace Administration.Tests
             Ui.Find<TextBox>(form, "TxtDuplicatepassword").Text = password;
         }
 
+        /// <summary>
+        /// Registers a new phone number through the register dialog; returns it.
+        /// </summary>
+        private string Register(string password)
+        {
+            string phone = "138" + new Random().Next(10000000, 99999999);
+            using (FormRegister register = new FormRegister())
+            {
+                register.Show();
+                Ui.Find<TextBox>(register, "TxtVerificationCode").Text = SendCode(register, phone);
+                EnterPasswords(register, password);
+                Assert.Equal(new[] { "Registered" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
+            }
+            return phone;
+        }
+
         [Fact]
         public void RegisterLogInSignInAgainAutomaticallyAndResetThePassword()
         {
-            string phone = "138" + new Random().Next(10000000, 99999999);
-            FormRegister register = new FormRegister();
-            register.Show();
-            string code = SendCode(register, phone);
-            Ui.Find<TextBox>(register, "TxtVerificationCode").Text = code;
-            EnterPasswords(register, "secret12");
-            Assert.Equal(new[] { "Registered" }, Ui.AnswerPopups(() => Ui.Find<Button>(register, "BtnRegister").PerformClick()));
+            string phone = Register("secret12");
 
             Assert.Equal(DialogResult.OK, FormLogInTests.LogIn(phone, "secret12", out _));
             Assert.True(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
@@ -70,13 +84,57 @@ namespace Administration.Tests
 
             FormResetPassword reset = new FormResetPassword();
             reset.Show();
-            code = SendCode(reset, phone);
+            string code = SendCode(reset, phone);
             EnterPasswords(reset, "newpass34");
             Ui.Find<TextBox>(reset, "TxtVerificationCode").Text = code;
             Assert.Equal(new[] { "The password has been reset" }, Ui.AnswerPopups(() => Ui.Find<Button>(reset, "BtnSure").PerformClick()));
 
             Assert.False(SignInLogIn.AutoSignin(Struct.appKey, "10001"));
             Assert.Equal(DialogResult.OK, FormLogInTests.LogIn(phone, "newpass34", out _));
+        }
+
+        [Fact]
+        public void LoggingOutHidesTheMainWindowUntilSignedInAgainAndClosesItWhenTheSignInIsClosed()
+        {
+            string phone = Register("secret12");
+            Program.DriverServerUrl = VendorServer.Url + "/driver/";
+            Program.AppId = "10001";
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                foreach (bool signIn in new[] { true, false })
+                {
+                    bool hidden = false;
+                    using (Timer timer = new Timer { Interval = 50 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Tag == null && (f is FormOptionList || f is FormLogIn));
+                            if (dialog == null) return;
+                            dialog.Tag = "answered";
+                            if (dialog is FormOptionList)
+                            {
+                                Ui.Find<Button>(dialog, "btnLogOut").PerformClick();
+                                return;
+                            }
+                            hidden = !main.Visible;
+                            if (!signIn)
+                            {
+                                dialog.Close();
+                                return;
+                            }
+                            Ui.Find<TextBox>(dialog, "TxtPhoneNumber").Text = phone;
+                            Ui.Find<TextBox>(dialog, "TxtPassword").Text = "secret12";
+                            Ui.Find<Button>(dialog, "BtnLogIn").PerformClick();
+                        };
+                        timer.Start();
+                        Assert.Empty(Ui.AnswerPopups(() => Ui.Find<Button>(main, "btnOptions").PerformClick()));
+                    }
+                    Assert.True(hidden);
+                    Assert.Equal(signIn, main.Visible);
+                }
+                Assert.True(main.IsDisposed);
+            }
         }
 
         [Fact]

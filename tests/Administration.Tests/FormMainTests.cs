@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Administration.Controls;
 using Administration.Forms;
 using Administration.helper;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 using language = Administration.helper.language;
 
@@ -156,6 +157,68 @@ namespace Administration.Tests
             Assert.StartsWith("/P=", File.ReadAllText(updaterLog));
 
             Assert.True(HttpDown.HttpDownloadExe(url));
+        }
+
+        [Fact]
+        public void TheAfterSalesPageShowsItsLanguageTexts()
+        {
+            string[] texts = { "Advice", "Line one", "Line two", "Line three", "Line four" };
+            language.AdviceType = texts[0];
+            language.AfterSaleMsg1 = texts[1];
+            language.AfterSaleMsg2 = texts[2];
+            language.AfterSaleMsg3 = texts[3];
+            language.AfterSaleMsg4 = texts[4];
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                Select(main, "tabAfterSales");
+                AfterSales_Single page = Ui.Find<AfterSales_Single>(main, "afterSales");
+                Assert.Equal(texts, new[] { "Txt1", "Txt2", "Txt3", "label1", "Txt4" }.Select(n => Ui.Find<Label>(page, n)).Select(l => l.Visible ? l.Text : null));
+            }
+        }
+
+        [Fact]
+        public void ANewerProgramOnTheServerIsOfferedAndConfirmingStartsItsUpdater()
+        {
+            language.OneClickUpgrade = "A new version is available. Upgrade now?";
+            string updaterLog = AppDomain.CurrentDomain.BaseDirectory + "Change/updater.log";
+            if (File.Exists(updaterLog)) File.Delete(updaterLog);
+            using (new VendorServer(8767, "9.9.9.9"))
+            using (FormMain main = new FormMain())
+            {
+                Program.DriverServerUrl = "http://127.0.0.1:8767/driver/";
+                var popups = Ui.AnswerPopups(() =>
+                {
+                    main.Show();
+                    Assert.True(Ui.WaitFor(() => File.Exists(updaterLog), 30));
+                });
+                Assert.Equal(new[] { language.OneClickUpgrade }, popups);
+            }
+        }
+
+        [Fact]
+        public void UnzippingRefusesAWrongPasswordAndSkipsAnEntryThatLeavesTheFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "unzip-" + Guid.NewGuid().ToString("N"));
+            string target = Path.Combine(dir, "out");
+            Directory.CreateDirectory(target);
+            string zip = Path.Combine(dir, "driver.zip");
+            using (ZipOutputStream stream = new ZipOutputStream(File.Create(zip)) { Password = "PWD" })
+            {
+                foreach (string name in new[] { "../escaped.txt", "setup.txt", "sub/inf.txt" })
+                {
+                    stream.PutNextEntry(new ZipEntry(name));
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes(name);
+                    stream.Write(data, 0, data.Length);
+                }
+            }
+
+            Assert.False(Public.UPZipFile(zip, target, "wrong"));
+            Assert.True(Public.UPZipFile(zip, target, "PWD"));
+
+            Assert.False(File.Exists(Path.Combine(dir, "escaped.txt")));
+            Assert.Equal("setup.txt", File.ReadAllText(Path.Combine(target, "setup.txt")));
+            Assert.Equal("sub/inf.txt", File.ReadAllText(Path.Combine(target, "sub", "inf.txt")));
         }
 
         [Fact]

@@ -20,9 +20,14 @@ namespace Administration.Tests
         private readonly Process server;
         private readonly List<string> lines = new List<string>();
 
-        public VendorServer()
+        public VendorServer() : this(8766, "1.0.0.0") { }
+
+        /// <summary>
+        /// A server on that port whose drivers.json names that program version.
+        /// </summary>
+        internal VendorServer(int port, string version)
         {
-            server = Process.Start(new ProcessStartInfo("python3", "-u stubs/vendor_server.py --port 8766")
+            server = Process.Start(new ProcessStartInfo("python3", $"-u stubs/vendor_server.py --port {port} --version {version}")
             {
                 WorkingDirectory = Root,
                 UseShellExecute = false,
@@ -31,12 +36,12 @@ namespace Administration.Tests
             server.OutputDataReceived += (s, e) => { lock (lines) lines.Add(e.Data ?? ""); };
             server.BeginOutputReadLine();
             Environment.SetEnvironmentVariable("HPRT_DEVICE_LIST", Path.Combine(Root, "stubs", "devices.txt"));
-            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
+            for (int i = 0; i < 100 && !Listening(port); i++) Thread.Sleep(100);
         }
 
-        private static bool Listening()
+        private static bool Listening(int port)
         {
-            try { using (new TcpClient("127.0.0.1", 8766)) return true; }
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
             catch (SocketException) { return false; }
         }
 
