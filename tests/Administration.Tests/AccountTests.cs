@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Administration.Forms;
@@ -9,7 +8,6 @@ using Administration.helper;
 using NorviTra.SignIn;
 using SignIn.Forms;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 using language = Administration.helper.language;
 
 namespace Administration.Tests
@@ -105,31 +103,21 @@ namespace Administration.Tests
                 foreach (bool signIn in new[] { true, false })
                 {
                     bool hidden = false;
-                    using (Timer timer = new Timer { Interval = 50 })
+                    void SignIn(FormLogIn dialog)
                     {
-                        timer.Tick += (s, e) =>
+                        hidden = !main.Visible;
+                        if (signIn)
                         {
-                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Tag == null && (f is FormOptionList || f is FormLogIn));
-                            if (dialog == null) return;
-                            dialog.Tag = "answered";
-                            if (dialog is FormOptionList)
-                            {
-                                Ui.Find<Button>(dialog, "btnLogOut").PerformClick();
-                                return;
-                            }
-                            hidden = !main.Visible;
-                            if (!signIn)
-                            {
-                                dialog.Close();
-                                return;
-                            }
                             Ui.Find<TextBox>(dialog, "TxtPhoneNumber").Text = phone;
                             Ui.Find<TextBox>(dialog, "TxtPassword").Text = "secret12";
                             Ui.Find<Button>(dialog, "BtnLogIn").PerformClick();
-                        };
-                        timer.Start();
-                        Assert.Empty(Ui.AnswerPopups(() => Ui.Find<Button>(main, "btnOptions").PerformClick()));
+                        }
+                        // Closed when not signed in, so that a failed sign-in fails the test instead of waiting.
+                        if (dialog.DialogResult != DialogResult.OK) dialog.Close();
                     }
+                    Ui.Answer<FormOptionList>(
+                        () => Ui.Answer<FormLogIn>(() => Assert.Empty(Ui.AnswerPopups(() => Ui.Find<Button>(main, "btnOptions").PerformClick())), SignIn),
+                        options => Ui.Find<Button>(options, "btnLogOut").PerformClick());
                     Assert.True(hidden);
                     Assert.Equal(signIn, main.Visible);
                 }

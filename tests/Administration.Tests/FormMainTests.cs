@@ -18,6 +18,8 @@ namespace Administration.Tests
     [Collection("vendor server")]
     public class FormMainTests
     {
+        private static readonly string UpdaterLog = AppDomain.CurrentDomain.BaseDirectory + "Change/updater.log";
+
         public FormMainTests()
         {
             Program.DriverServerUrl = VendorServer.Url + "/driver/";
@@ -152,9 +154,8 @@ namespace Administration.Tests
         {
             string url = VendorServer.Url + "/driver/update/Administration_U.exe";
             Assert.True(Task.Run(() => HttpDown.HttpDownloadUpdate(url)).Result);
-            string updaterLog = AppDomain.CurrentDomain.BaseDirectory + "Change/updater.log";
-            Assert.True(Ui.WaitFor(() => File.Exists(updaterLog), 30));
-            Assert.StartsWith("/P=", File.ReadAllText(updaterLog));
+            Assert.True(Ui.WaitFor(() => File.Exists(UpdaterLog), 30));
+            Assert.StartsWith("/P=", File.ReadAllText(UpdaterLog));
 
             Assert.True(HttpDown.HttpDownloadExe(url));
         }
@@ -181,8 +182,7 @@ namespace Administration.Tests
         public void ANewerProgramOnTheServerIsOfferedAndConfirmingStartsItsUpdater()
         {
             language.OneClickUpgrade = "A new version is available. Upgrade now?";
-            string updaterLog = AppDomain.CurrentDomain.BaseDirectory + "Change/updater.log";
-            if (File.Exists(updaterLog)) File.Delete(updaterLog);
+            if (File.Exists(UpdaterLog)) File.Delete(UpdaterLog);
             using (new VendorServer(8767, "9.9.9.9"))
             using (FormMain main = new FormMain())
             {
@@ -190,7 +190,7 @@ namespace Administration.Tests
                 var popups = Ui.AnswerPopups(() =>
                 {
                     main.Show();
-                    Assert.True(Ui.WaitFor(() => File.Exists(updaterLog), 30));
+                    Assert.True(Ui.WaitFor(() => File.Exists(UpdaterLog), 30));
                 });
                 Assert.Equal(new[] { language.OneClickUpgrade }, popups);
             }

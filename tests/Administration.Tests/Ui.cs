@@ -45,27 +45,38 @@ namespace Administration.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer answers every FormPopup it shows with the given button;
-        /// returns the popups' texts in order.
+        /// Runs the action while a timer hands every form of that type it shows, once, to answer.
         /// </summary>
-        public static List<string> AnswerPopups(Action action, string button = "Determine")
+        public static void Answer<TForm>(Action action, Action<TForm> answer) where TForm : Form
         {
-            List<string> texts = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (FormPopup popup in Application.OpenForms.OfType<FormPopup>().ToList())
+                    foreach (TForm form in Application.OpenForms.OfType<TForm>().ToList())
                     {
-                        if (!popup.Visible || popup.Tag != null) continue;
-                        popup.Tag = "answered";
-                        texts.Add(Find<Label>(popup, "text").Text);
-                        Find<Button>(popup, button).PerformClick();
+                        if (!form.Visible || form.Tag != null) continue;
+                        form.Tag = "answered";
+                        answer(form);
                     }
                 };
                 timer.Start();
                 action();
             }
+        }
+
+        /// <summary>
+        /// Runs the action while every FormPopup it shows is answered with the given button;
+        /// returns the popups' texts in order.
+        /// </summary>
+        public static List<string> AnswerPopups(Action action, string button = "Determine")
+        {
+            List<string> texts = new List<string>();
+            Answer<FormPopup>(action, popup =>
+            {
+                texts.Add(Find<Label>(popup, "text").Text);
+                Find<Button>(popup, button).PerformClick();
+            });
             return texts;
         }
     }
