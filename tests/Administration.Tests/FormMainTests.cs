@@ -7,6 +7,7 @@ using Administration.Controls;
 using Administration.Forms;
 using Administration.helper;
 using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.Win32;
 using Xunit;
 using language = Administration.helper.language;
 
@@ -71,6 +72,26 @@ namespace Administration.Tests
                 Ui.Find<Button>(row, "BtnUnload").PerformClick();
                 Assert.True(Ui.WaitFor(() => state.Text == "Uninstalled", 30), state.Text);
                 Assert.DoesNotContain("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
+            }
+        }
+
+        [Fact]
+        public void ADriversUninstallEntryGivesItsProductCode()
+        {
+            // Mono keeps the registry in files, and has no Wow6432Node view.
+            const string key = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\TP80Driver";
+            using (RegistryKey entry = Registry.LocalMachine.CreateSubKey(key))
+            {
+                entry.SetValue("DisplayName", "TP80 printer driver");
+                entry.SetValue("UninstallString", "MsiExec.exe /X{5B7F0C2E-3D41-4A8B-9E6F-1C2D3E4F5A6B}");
+            }
+            try
+            {
+                Assert.Equal("5B7F0C2E-3D41-4A8B-9E6F-1C2D3E4F5A6B", Uninstall.GetProductCode("TP80"));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(key);
             }
         }
 
@@ -154,7 +175,7 @@ namespace Administration.Tests
         {
             string url = VendorServer.Url + "/driver/update/Administration_U.exe";
             Assert.True(Task.Run(() => HttpDown.HttpDownloadUpdate(url)).Result);
-            Assert.True(Ui.WaitFor(() => File.Exists(UpdaterLog), 30));
+            Assert.True(Ui.WaitFor(() => File.Exists(UpdaterLog) && File.ReadAllText(UpdaterLog) != "", 30));
             Assert.StartsWith("/P=", File.ReadAllText(UpdaterLog));
 
             Assert.True(HttpDown.HttpDownloadExe(url));

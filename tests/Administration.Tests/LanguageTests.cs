@@ -46,6 +46,8 @@ namespace Administration.Tests
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             if (!baseDir.EndsWith("/"))
                 File.Copy(Path.Combine(baseDir, "XmlLanguage.xml"), baseDir + "XmlLanguage.xml", true);
+            // A second load is a change of language.
+            language.GetXMLValue("en-US");
             language.GetXMLValue("zh-CN");
             // Localization.Load reads beside Application.StartupPath, the test host's folder here.
             Assert.True((bool)typeof(Localization).GetMethod("readLanguage", BindingFlags.NonPublic | BindingFlags.Static)

@@ -153,7 +153,7 @@ namespace Administration.helper
                 tipInfo = -1;//请求失败
             }
             SimpleLog.Log(string.Format("{0} 安装蓝牙返回的状态{1}", Model, tipInfo), "");
-            return (tipInfo >= 0) ? true : false;
+            return (tipInfo > 0) ? true : false;
         }
         /// <summary>
         /// http静默下载文件(旧驱动)

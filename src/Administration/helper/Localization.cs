@@ -91,6 +91,10 @@ namespace Administration.helper
                 SimpleLog.Log(ex);
                 return false;
             }
+            finally
+            {
+                xmlFile.Close();
+            }
 
             return true;
 

@@ -123,6 +123,7 @@ namespace Administration.helper
             {
                 // 打开打印机属性窗口
                 int result = PrinterProperties(new WindowInteropHelper(win).Handle, handle);
+                ClosePrinter(handle);
             }
         }
 
@@ -142,6 +143,7 @@ namespace Administration.helper
                 // shows the driver's document settings dialog. A Window that was never shown has
                 // no native handle yet, so the owner passed is zero.
                 int ret = DocumentProperties(new WindowInteropHelper(new Window()).Handle, handle, printerName, IntPtr.Zero, IntPtr.Zero, (2 | 4 | 8));
+                ClosePrinter(handle);
             }
         }
 

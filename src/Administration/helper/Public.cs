@@ -39,9 +39,11 @@ namespace Administration.helper
         private static bool UPZipFileByPassword(string TargetFile, string fileDir, string password)
         {
             bool resoult = true;
+            ZipInputStream stream = null;
+            FileStream fileWriter = null;
             try
             {
-                ZipInputStream stream = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
+                stream = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
 
                 ZipEntry entry;
                 string path = fileDir, parentFolder = "";
@@ -66,9 +68,9 @@ namespace Administration.helper
                     string fileName = Path.GetFileName(entry.Name);
                     if (directoryName != "")
                     {
-                        if (!Directory.Exists(fileDir + "\\" + directoryName))
+                        path = fileDir + "\\" + directoryName;
+                        if (!Directory.Exists(path))
                         {
-                            path = fileDir + "\\" + directoryName;
                             Directory.CreateDirectory(path);
                         }
                     }
@@ -92,7 +94,7 @@ namespace Administration.helper
                     // Directory entries have an empty file name and only create folders.
                     if (fileName != String.Empty)
                     {
-                        FileStream fileWriter = File.Create(path + "\\" + fileName);
+                        fileWriter = File.Create(path + "\\" + fileName);
                         int size = 2048;
                         byte[] data = new byte[2048];
                         while (true)
@@ -129,6 +131,10 @@ namespace Administration.helper
             }
             finally
             {
+                // A failure mid-way, such as a wrong password, still releases the archive and the
+                // file being written.
+                if (fileWriter != null) fileWriter.Close();
+                if (stream != null) stream.Close();
                 GC.Collect();
                 GC.Collect(1);
             }

@@ -33,9 +33,9 @@ namespace Administration.helper
             string uninstallKeyName = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             string uninstallKeyUpdate = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
             RegistryKey hklm = Registry.LocalMachine;
-            // Only the 32-bit view under Wow6432Node is searched. It is opened writable, which
-            // needs rights to change HKLM.
-            RegistryKey uninstallRoot = hklm.OpenSubKey(uninstallKeyUpdate, true);
+            // The 32-bit view under Wow6432Node is searched, or the plain key on a system that has
+            // no such view. It is only read, so no rights to change HKLM are needed.
+            RegistryKey uninstallRoot = hklm.OpenSubKey(uninstallKeyUpdate) ?? hklm.OpenSubKey(uninstallKeyName);
             foreach (string skName in uninstallRoot.GetSubKeyNames())
             {
                 RegistryKey sk = uninstallRoot.OpenSubKey(skName);
@@ -48,10 +48,10 @@ namespace Administration.helper
                     if (d.Contains(displayName))
                     {
                         string str = sk.GetValue("UninstallString").ToString();
-                        // Returns the text before the first brace, e.g. "MsiExec.exe /X{id}"
-                        // yields "MsiExec.exe /X". An empty result means no match.
+                        // Returns the text between the braces, e.g. "MsiExec.exe /X{id}" yields
+                        // "id". An empty result means no match.
                         string[] newInstall = str.Split(new char[2] { '{', '}' });
-                        productCode = newInstall[0];
+                        productCode = newInstall[1];
                         return productCode;
                     }
                 }
@@ -61,7 +61,7 @@ namespace Administration.helper
         }
         public static void UninstallByProductCode(string productCode)
         {
-            System.Diagnostics.Process.Start(productCode);
+            System.Diagnostics.Process.Start("MsiExec.exe", "/X{" + productCode + "}");
         }
     }
 }

@@ -502,12 +502,14 @@ namespace Administration.helper
                 var xnl = xe.SelectSingleNode(language).ChildNodes;
                 // ChildNodes also holds comment and text nodes, with names like "#comment". No
                 // field has such a name, so those nodes are never applied.
+                // DicLanguage is static: the previous call's texts are cleared, so that a second
+                // call, such as a change of language, can load its own.
+                DicLanguage.Clear();
                 foreach (XmlNode node in xnl)
                 {
-                    // DicLanguage is static and is never cleared. If a name already exists in it,
-                    // Add throws ArgumentException, for example when two elements share a name or
-                    // when this method is called a second time. The outer catch then ends the
-                    // whole load before any field is set.
+                    // If a name already exists in DicLanguage, Add throws ArgumentException, for
+                    // example when two elements share a name. The outer catch then ends the whole
+                    // load before any field is set.
                     DicLanguage.Add(node.Name, node.InnerText);
                 }
                 // Assignment runs only after the whole language node has been read into the
