@@ -20,6 +20,8 @@ namespace Administration.helper
             {
                 url = "http://" + url;
             }
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "Executable\\";//创建本地文件写入路径
@@ -29,9 +31,9 @@ namespace Administration.helper
                 {
                     Public.DelectDir(path);
                 }
-                FileStream stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                System.Net.HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 System.IO.Stream s = response.GetResponseStream();
 
                 byte[] bytes = new byte[1024];
@@ -68,6 +70,12 @@ namespace Administration.helper
             {
                 return false;
             }
+            finally
+            {
+                // A failed request or read still releases the file and the response.
+                if (stream != null) stream.Close();
+                if (response != null) response.Close();
+            }
         }
         /// <summary>
         /// http下载文件
@@ -80,6 +88,8 @@ namespace Administration.helper
             {
                 url = "http://" + url;
             }
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "Executable\\";//创建本地文件写入路径
@@ -89,9 +99,9 @@ namespace Administration.helper
                 {
                     Public.DelectDir(path);
                 }
-                FileStream stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 System.IO.Stream s = response.GetResponseStream();
 
                 byte[] bytes = new byte[1024];
@@ -152,6 +162,12 @@ namespace Administration.helper
                 SimpleLog.Log(err.Message);
                 tipInfo = -1;//请求失败
             }
+            finally
+            {
+                // A failed request or read still releases the file and the response.
+                if (stream != null) stream.Close();
+                if (response != null) response.Close();
+            }
             SimpleLog.Log(string.Format("{0} 安装蓝牙返回的状态{1}", Model, tipInfo), "");
             return (tipInfo > 0) ? true : false;
         }
@@ -165,6 +181,8 @@ namespace Administration.helper
             {
                 url = "http://" + url;
             }
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "Executable\\";//创建本地文件写入路径
@@ -174,9 +192,9 @@ namespace Administration.helper
                 {
                     Public.DelectDir(path);
                 }
-                FileStream stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 System.IO.Stream s = response.GetResponseStream();
 
                 byte[] bytes = new byte[1024];
@@ -216,6 +234,12 @@ namespace Administration.helper
             {
                 return false;
             }
+            finally
+            {
+                // A failed request or read still releases the file and the response.
+                if (stream != null) stream.Close();
+                if (response != null) response.Close();
+            }
         }
         /// <summary>
         /// http下载文件
@@ -231,11 +255,13 @@ namespace Administration.helper
             {
                 Public.DelectDir(currentPath);
             }
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
-                FileStream stream = new FileStream(Exe, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                stream = new FileStream(Exe, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                System.Net.HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 System.IO.Stream s = response.GetResponseStream();
                 byte[] bytes = new byte[1024];
                 int n = s.Read(bytes, 0, bytes.Length);
@@ -256,6 +282,12 @@ namespace Administration.helper
             {
                 return false;
             }
+            finally
+            {
+                // A failed request or read still releases the file and the response.
+                if (stream != null) stream.Close();
+                if (response != null) response.Close();
+            }
         }
         /// <summary>
         /// http下载文件
@@ -271,11 +303,13 @@ namespace Administration.helper
             {
                 Public.DelectDir(currentPath);
             }
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
-                FileStream stream = new FileStream(Exe, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                stream = new FileStream(Exe, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                System.Net.HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                response = request.GetResponse() as HttpWebResponse;
                 System.IO.Stream s = response.GetResponseStream();
                 byte[] bytes = new byte[1024];
                 int n = s.Read(bytes, 0, bytes.Length);
@@ -304,6 +338,12 @@ namespace Administration.helper
                     Public.Tipsshow(language.ErrorMsg1);
                 }
                 return false;
+            }
+            finally
+            {
+                // A failed request or read still releases the file and the response.
+                if (stream != null) stream.Close();
+                if (response != null) response.Close();
             }
         }
     }

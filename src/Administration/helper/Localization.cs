@@ -35,11 +35,11 @@ namespace Administration.helper
             bool ret = false;
 
             string path = string.Format("{0}\\{1}\\lang.{2}.xml",  Application.StartupPath.ToString(), "Localization", lang);
-            // Lang is set before reading, so a later Load with the same language returns true at
-            // once even if this read failed and the dictionaries stayed empty.
+            // Lang is set before reading and cleared again if the read fails, so that a later
+            // Load with the same language reads the file again.
             Lang = lang;
             // Every table is cleared first so keys from the previous language never remain; only
-            // Menu, Toolbar and FormLang are filled afterwards, so Dialog and Global stay empty.
+            // Menu, Toolbar, FormLang and Dialog are filled afterwards, so Global stays empty.
             menu.Clear();
             toolbar.Clear();
             dialog.Clear();
@@ -49,6 +49,8 @@ namespace Administration.helper
             try
             {
                 ret = readLanguage(path);
+                if (!ret)
+                    Lang = null;
             }
             catch (Exception ex)
             {
@@ -85,6 +87,7 @@ namespace Administration.helper
                 paraseXml(xmlFile, "Menu", menu);
                 paraseXml(xmlFile, "Toolbar", toolbar);
                 paraseXml(xmlFile, "FormLang", formlang);
+                paraseXml(xmlFile, "Dialog", dialog);
             }
             catch (Exception ex)
             {
@@ -150,12 +153,12 @@ namespace Administration.helper
                     if (dict.TryGetValue(formName + ItemSeparator + ctl.Name, out value))
                     {
                         // For a tab control the value is a comma-separated list of page titles,
-                        // for example "General,Advanced" renames pages 0 and 1; more titles than
-                        // pages throws.
+                        // for example "General,Advanced" renames pages 0 and 1; titles beyond the
+                        // last page are left out.
                         if (ctl.Name.Contains("TabControl"))
                         {
                             string[] titles = value.Split(new char[] { ',' }).ToArray();
-                            for (int i = 0; i < titles.Length; i++)
+                            for (int i = 0; i < titles.Length && i < ((TabControl)ctl).TabPages.Count; i++)
                             {                             
                                 TabControl tp = (TabControl)ctl;
                                 tp.TabPages[i].Text = titles[i];

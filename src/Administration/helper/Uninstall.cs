@@ -52,11 +52,17 @@ namespace Administration.helper
                         // "id". An empty result means no match.
                         string[] newInstall = str.Split(new char[2] { '{', '}' });
                         productCode = newInstall[1];
+                        uninstallRoot.Close();
                         return productCode;
                     }
                 }
                 catch { }
+                finally
+                {
+                    sk?.Close();
+                }
             }
+            uninstallRoot.Close();
             return productCode;
         }
         public static void UninstallByProductCode(string productCode)

@@ -9,7 +9,7 @@ namespace Administration.helper
         {
             try
             {
-                string pver = GetVersion(Directory.GetCurrentDirectory() + "\\Administration.exe");
+                string pver = GetVersion(System.AppDomain.CurrentDomain.BaseDirectory + "\\Administration.exe");
 
                 if (pver!=cfgServer)
                 {
