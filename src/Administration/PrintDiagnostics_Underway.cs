@@ -87,7 +87,7 @@ namespace Administration
         private void ProcessQueue_ProcessItemEvent(TaskQ value)
         {
             // Checked again after the one-second wait, so a task that finishes after the panel is
-            // hidden leaves the rows that were reset to Wait untouched.
+            // hidden, or hidden and shown again, leaves the rows that were reset to Wait untouched.
             if (IsPause) return;
             // Each task runs at most once, even if the queue hands the same item over again.
             if (value.IsExce) return;
@@ -112,7 +112,7 @@ namespace Administration
             //休息一秒
             Thread.Sleep(1000);
 
-            if (IsPause) return;
+            if (IsPause || CurrentTaskQ != value) return;
 
             switch (CurrentTaskQ.TaskType)
             {
@@ -143,6 +143,7 @@ namespace Administration
                     break;
             }
             CurrentTaskQ = null;
+            DiagnosticsComplete();
         }
 
         private void btn_Cancel_MouseDown(object sender, MouseEventArgs e)
@@ -277,6 +278,7 @@ namespace Administration
                 // The pause flag is set before the queue is cleared. A task that is still running
                 // then sees the flag and drops its result.
                 IsPause = true;
+                CurrentTaskQ = null;
                 taskQueue.ClearAll();
                 pdc_Service.CurrentStatus = DiagnosticsStatus.Wait;
                 pdc_Task.CurrentStatus = DiagnosticsStatus.Wait;
@@ -345,9 +347,10 @@ namespace Administration
         /// <returns>启动成功返回True，否则False</returns>
         public static bool StarService(string name)
         {
+            ServiceController sc = null;
             try
             {
-                ServiceController sc = new ServiceController(name);
+                sc = new ServiceController(name);
 
                 //当服务是停止状态时，或是停止中时启动服务
                 if (sc.Status == ServiceControllerStatus.Stopped ||
@@ -365,6 +368,10 @@ namespace Administration
             {
                 // Errors are passed to the caller, so this method returns only true or throws.
                 throw ex;
+            }
+            finally
+            {
+                if (sc != null) sc.Close();
             }
         }
 

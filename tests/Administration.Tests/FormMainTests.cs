@@ -28,6 +28,8 @@ namespace Administration.Tests
             language.SuccessfulInstallation = "Installed";
             language.InstallationFailure = "Installation failed";
             language.Unloaded = "Uninstalled";
+            language.UninstallSuccessful = "Uninstalled";
+            language.UninstallFailed = "Uninstall failed";
             language.Uninstallint = "Not installed";
             language.UnpluggingUSB = "Unplug the USB cable";
             language.Normal = "Normal";
@@ -65,12 +67,36 @@ namespace Administration.Tests
                 Label state = Ui.Find<Label>(row, "TxtState");
                 Assert.Equal("Not installed", state.Text);
 
-                Ui.Find<Button>(row, "BtnRenew").PerformClick();
-                Assert.True(Ui.WaitFor(() => state.Text == "Installed", 30), state.Text);
+                // N41 takes the upgrade package; TP80's silent installer ends in a lower-case "exe".
+                foreach (string model in new[] { "N41", "TP80" })
+                {
+                    Label modelState = Ui.Find<Label>(Row<DriverInstallation_WasInstalled>(main, model), "TxtState");
+                    var popups = Ui.AnswerPopups(() =>
+                    {
+                        Ui.Find<Button>(modelState.Parent, "BtnRenew").PerformClick();
+                        Assert.True(Ui.WaitFor(() => modelState.Text == "Installed", 30), modelState.Text);
+                    });
+                    Assert.Equal(model == "TP80" ? new[] { "Unplug the USB cable" } : new string[0], popups);
+                }
                 Assert.Contains("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
 
-                Ui.Find<Button>(row, "BtnUnload").PerformClick();
-                Assert.True(Ui.WaitFor(() => state.Text == "Uninstalled", 30), state.Text);
+                // With no lpadmin to call, the uninstall fails and says so.
+                Button unload = Ui.Find<Button>(row, "BtnUnload");
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", "/nonexistent");
+                try
+                {
+                    unload.PerformClick();
+                    Assert.True(Ui.WaitFor(() => unload.Enabled, 30));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                Assert.Equal("Uninstall failed", state.Text);
+
+                unload.PerformClick();
+                Assert.True(Ui.WaitFor(() => state.Text == "Uninstalled" && unload.Enabled, 30), state.Text);
                 Assert.DoesNotContain("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
             }
         }
@@ -250,6 +276,8 @@ namespace Administration.Tests
                 popup.Show();
                 Ui.MouseDown(Ui.Find<Control>(popup, "DragZone"));
             }
+            // A popup with nothing to say closes at once.
+            Assert.False(Public.Tipsshow(""));
         }
     }
 }

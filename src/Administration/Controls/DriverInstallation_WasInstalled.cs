@@ -53,15 +53,15 @@ namespace Administration.Controls
             try
             {
                 bool b = false;
-                // Prefers the silent installer. The suffix check is case-sensitive, so only an
-                // upper-case "EXE" matches.
-                if (SilentUrl != "" && SilentUrl.Substring(SilentUrl.Length - 3, 3) == "EXE")
+                // Prefers the silent installer. The suffix check ignores case, so "exe" and "EXE"
+                // both match.
+                if (SilentUrl != "" && SilentUrl.Substring(SilentUrl.Length - 3, 3).ToUpper() == "EXE")
                 {
                     b = HttpDown.HttpDownloadSilent(SilentUrl, Model);
                     if (b)
                         Public.Tipsshow(helper.language.UnpluggingUSB);
                 }
-                else if (Url.Substring(Url.Length - 3, 3) == "EXE")
+                else if (Url.Substring(Url.Length - 3, 3).ToUpper() == "EXE")
                 {
                     b = HttpDown.HttpDownload(Url);
                 }
@@ -84,7 +84,11 @@ namespace Administration.Controls
             }
             catch
             {
-                TxtState.Text = helper.language.InstallationFailure;
+                this.Invoke(new Action(() =>
+                {
+                    TxtState.Text = helper.language.InstallationFailure;
+                    BtnRenew.Visible = true;
+                }));
             }
         }
         //uninstall
@@ -139,13 +143,14 @@ namespace Administration.Controls
                     };
                     this.Invoke(act, "");
                 }
-                TxtState.Text = helper.language.Unloaded;
+                else
+                    TxtState.Text = helper.language.Unloaded;
             }
             catch
             {
-                TxtState.Text = helper.language.UninstallFailed;
+                this.Invoke(new Action(() => TxtState.Text = helper.language.UninstallFailed));
             }
-            BtnUnload.Enabled = true;
+            this.Invoke(new Action(() => BtnUnload.Enabled = true));
         }
 
         private void DriverInstallation_WasInstalled_Load(object sender, EventArgs e)

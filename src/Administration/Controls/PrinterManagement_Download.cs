@@ -99,7 +99,7 @@ namespace Administration.Controls
 
 
 
-                if (SilentUrl != "" && SilentUrl.Substring(SilentUrl.Length - 3, 3) == "exe")
+                if (SilentUrl != "" && SilentUrl.Substring(SilentUrl.Length - 3, 3).ToLower() == "exe")
                 {
 
 
@@ -114,7 +114,7 @@ namespace Administration.Controls
                         if(flag) Public.Tipsshow(language.UnpluggingUSB);
                     }
                 }
-                else if (Url.Substring(Url.Length - 3, 3) == "exe")
+                else if (Url.Substring(Url.Length - 3, 3).ToLower() == "exe")
                 {
                     flag = HttpDown.HttpDownload(Url);
                 }
@@ -138,7 +138,11 @@ namespace Administration.Controls
             }
             catch
             {
-                TxtState.Text = language.InstallationFailure;
+                this.Invoke(new Action(() =>
+                {
+                    TxtState.Text = language.InstallationFailure;
+                    BtnInstall.Visible = true;
+                }));
             }
 
 

@@ -73,8 +73,9 @@ namespace Administration.Controls
 
                     args.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
                     Font font = new Font("Dialog", 13, FontStyle.Bold);
-                    args.Graphics.DrawString(str, font, new SolidBrush(Color.Black),
+                    args.Graphics.DrawString(str, font, Brushes.Black,
                     new Point(10, 10));
+                    font.Dispose();
                 };
                 pd.Print();
             }
@@ -87,9 +88,9 @@ namespace Administration.Controls
             {
                 Process.Start(Environment.CurrentDirectory+"\\32.exe");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Public.Tipsshow(ex.Message);
             }
         }
         private void BtnLookPrintJob_Click(object sender, EventArgs e)
@@ -105,10 +106,13 @@ namespace Administration.Controls
 			{				
 				i ++;
 			}
+            jobs.Dispose();
+            queue.Dispose();
+            Machinepcer.Dispose();
             Public.Tipsshow(language.PrinteringNum+i.ToString()); 
-            }catch(Exception)
+            }catch(Exception ex)
             {
-                
+                Public.Tipsshow(ex.Message);
             }
         }
 

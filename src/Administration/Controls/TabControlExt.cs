@@ -56,12 +56,12 @@ namespace Administration.Controls
             {
                 // Paint background to designer match the background theme.
                 using (var bkgBrush = new LinearGradientBrush(
-                    this.Bounds,
+                    this.ClientRectangle,
                     SystemColors.ControlLightLight,
                     SystemColors.ControlLight,
                     LinearGradientMode.Vertical))
                 {
-                    pevent.Graphics.FillRectangle(bkgBrush, this.Bounds);
+                    pevent.Graphics.FillRectangle(bkgBrush, this.ClientRectangle);
                 }
             }
             else PaintTransparentBackground(pevent.Graphics, this.ClientRectangle);

@@ -92,14 +92,15 @@ namespace Administration.Forms
         {
             try
             {
-                // True only after the (lw, lh) constructor. With StartPosition Manual, Location is
-                // in screen coordinates.
-                if (lb_Pg.Visible == true)
+                // True only after the (lw, lh) constructor; lb_Pg.Visible would read false here,
+                // before the form is shown. With StartPosition Manual, Location is in screen
+                // coordinates.
+                if (locationwidth > 0)
                 {
                     this.FormBorderStyle = FormBorderStyle.None;
                     //定位位置
-                    var xType = owner.GetType();
-                    Form asForm = (Form)owner;
+                    var xType = owner?.GetType();
+                    Form asForm = owner as Form;
                     // 1024x768 gives (1024 - 188) / 2 = 418 and (768 - 146) / 2 = 311.
                     int xWidth = (locationwidth - this.Width) / 2;
                     int xHeight = (locationheight - this.Height) / 2;

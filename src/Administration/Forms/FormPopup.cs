@@ -18,11 +18,11 @@ namespace Administration.Forms
         public FormPopup(string PromptInformation)
         {
             InitializeComponent();
-            // An empty prompt still runs the rest of the constructor, so ChangeLang and the text
-            // assignment happen before any close takes effect.
+            // An empty prompt closes the popup as soon as it loads: closing it here, before it has
+            // a window, would dispose it, and showing it would then throw.
             if (PromptInformation == "")
             {
-                this.Close();
+                this.Load += (s, e) => this.Close();
             }
             // Captions are translated before the prompt is set, so the caller's message is not
             // replaced by the localized one.
