@@ -187,10 +187,12 @@ namespace NorviTra.SignIn
                     {
                         reqparm.Add(item.Name, item.GetValue(signInEmail).ToString());
                     }
-                    System.Net.WebClient webClient = new System.Net.WebClient();
-                    webClient.Headers.Add("Content-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-                    byte[] responsebytes = webClient.UploadValues(SignInPublic.GeturlRegister, "post", reqparm);
-                    result = System.Text.Encoding.UTF8.GetString(responsebytes);
+                    using (System.Net.WebClient webClient = new System.Net.WebClient())
+                    {
+                        webClient.Headers.Add("Content-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+                        byte[] responsebytes = webClient.UploadValues(SignInPublic.GeturlRegister, "post", reqparm);
+                        result = System.Text.Encoding.UTF8.GetString(responsebytes);
+                    }
                     // 针对Json格式字符串进行解析
                     SignInJson.RegistrationReturn1 model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.RegistrationReturn1>(result);
                     if (model.Success.ToLower() == "true")
@@ -242,12 +244,14 @@ namespace NorviTra.SignIn
 					{
 						reqparm.Add(item.Name, item.GetValue(signIn).ToString());
 					}
-					System.Net.WebClient webClient = new System.Net.WebClient();
-					System.Net.ServicePointManager.Expect100Continue = true;
-					System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-					webClient.Headers.Add("Content-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-					byte[] responsebytes = webClient.UploadValues(SignInPublic.GeturlRegister, "post", reqparm);
-					result = System.Text.Encoding.UTF8.GetString(responsebytes);
+					using (System.Net.WebClient webClient = new System.Net.WebClient())
+					{
+						System.Net.ServicePointManager.Expect100Continue = true;
+						System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
+						webClient.Headers.Add("Content-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+						byte[] responsebytes = webClient.UploadValues(SignInPublic.GeturlRegister, "post", reqparm);
+						result = System.Text.Encoding.UTF8.GetString(responsebytes);
+					}
 					// 针对Json格式字符串进行解析
 					SignInJson.RegistrationReturn1 model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.RegistrationReturn1>(result);
 					if (model.Success.ToLower() == "true")

@@ -96,14 +96,14 @@ namespace SignIn.Forms
         }
 
         /// <summary>
-        /// Only the digits '0' to '9' and backspace (char 8) get through. Every other key is
-        /// swallowed.
+        /// Only letters, digits, the '@', '.', '_' and '-' of an e-mail address and backspace
+        /// (char 8) get through. Every other key is swallowed.
         /// </summary>
         private void TxtPhoneNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!(e.KeyChar == (char)8))
             {
-                if ((e.KeyChar < '0') || (e.KeyChar > '9'))
+                if (!char.IsLetterOrDigit(e.KeyChar) && "@._-".IndexOf(e.KeyChar) < 0)
                 {
                     e.Handled = true;
                 }
@@ -196,14 +196,16 @@ namespace SignIn.Forms
             }
             catch (Exception ex)
             {
-                // When IShttp is false, the flag is set and the handler runs once more. The second
-                // run sees true, so it shows an error instead of retrying again. The sender and e
-                // arguments are not read, so null is passed.
-                if (SignInPublic.IShttp)
+                // When IShttp is false and the request itself failed, the flag is set and the
+                // handler runs once more. The second run sees true, so it shows an error instead of
+                // retrying again. Any other error is shown at once, so that a request the server
+                // received is not sent twice. The sender and e arguments are not read, so null is
+                // passed.
+                if (SignInPublic.IShttp || !(ex is WebException))
                 {
                     // Errors are recognised by their message text, including one localized
                     // message. Anything else is shown as is.
-                    if ((ex.Message.Contains("unable to find the specified procedure") || ex.Message.Contains("System.Net.WebException: The operation has timed out")) || ex.Message.Contains("未能解析此遠端名稱"))
+                    if ((ex.Message.Contains("unable to find the specified procedure") || ex.Message.Contains("The operation has timed out")) || ex.Message.Contains("未能解析此遠端名稱"))
                         helper.Public.Tipsshow(helper.language._NetStatusError);
                     else
                         helper.Public.Tipsshow(ex.Message);
@@ -301,7 +303,10 @@ namespace SignIn.Forms
                     {
                         // The countdown runs on its own thread so that Sleep does not freeze the
                         // dialog.
-                        Thread thread = new Thread(new ParameterizedThreadStart(Timer));
+                        // Tag is set here as well, so that a click queued behind this one sends no
+                        // second code. A background thread does not keep the program running.
+                        BtnGetVerificationCode.Tag = "false";
+                        Thread thread = new Thread(new ParameterizedThreadStart(Timer)) { IsBackground = true };
                         thread.Start(60);
                     }
                     else
@@ -311,9 +316,9 @@ namespace SignIn.Forms
                 }
                 catch (Exception ex)
                 {
-                    if (SignInPublic.IShttp)
+                    if (SignInPublic.IShttp || !(ex is WebException))
                     {
-                        if ((ex.Message.Contains("unable to find the specified procedure") || ex.Message.Contains("System.Net.WebException: The operation has timed out")) || ex.Message.Contains("未能解析此遠端名稱"))
+                        if ((ex.Message.Contains("unable to find the specified procedure") || ex.Message.Contains("The operation has timed out")) || ex.Message.Contains("未能解析此遠端名稱"))
                             helper.Public.Tipsshow(helper.language._NetStatusError);
                         else
                             helper.Public.Tipsshow(ex.Message);

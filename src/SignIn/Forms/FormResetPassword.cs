@@ -149,10 +149,12 @@ namespace SignIn.Forms
                     {
                         postVars.Add(mycontent.Name, mycontent.GetValue(resetPassword).ToString());
                     }
-                    WebClient myWebClient = new WebClient();
-                    myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-                    byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
-                    result = Encoding.UTF8.GetString(responseArray);
+                    using (WebClient myWebClient = new WebClient())
+                    {
+                        myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+                        byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
+                        result = Encoding.UTF8.GetString(responseArray);
+                    }
                 }
                 else if (SignInPublic.IsPhoneNumber(TxtPhoneNumber.Text.Replace(" ", "")))
                 {
@@ -180,12 +182,14 @@ namespace SignIn.Forms
                     {                        
                         postVars.Add(sortedMark.Name, sortedMark.GetValue(resetPassword).ToString());
                     }
-                    WebClient myWebClient = new WebClient();
-                    ServicePointManager.Expect100Continue = true;
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                    myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-                    byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
-                    result = Encoding.UTF8.GetString(responseArray);
+                    using (WebClient myWebClient = new WebClient())
+                    {
+                        ServicePointManager.Expect100Continue = true;
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                        myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+                        byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
+                        result = Encoding.UTF8.GetString(responseArray);
+                    }
                 }
                 else
                 {
@@ -205,10 +209,11 @@ namespace SignIn.Forms
             //找到此主机的连接请求失败
             catch (Exception ex)
             {
-                // On the first failure IShttp is false: it is set to true and the whole click is
-                // run once more. Because the flag stays true afterwards, a second failure is shown
-                // to the user instead of recursing again.
-                if (SignInPublic.IShttp)
+                // On the first failure of the request itself IShttp is false: it is set to true and
+                // the whole click is run once more. Because the flag stays true afterwards, a second
+                // failure is shown to the user instead of recursing again. Any other error is shown
+                // at once, so that a request the server received is not sent twice.
+                if (SignInPublic.IShttp || !(ex is WebException))
                 {
                     // Connection failures are recognised by the text of the exception message:
                     // port numbers in parentheses or the localized "connection request to this
@@ -264,12 +269,14 @@ namespace SignIn.Forms
                             if (type.Name == "event_") postVars.Add("event", type.GetValue(verificationCodeEmail).ToString());
                             else postVars.Add(type.Name, type.GetValue(verificationCodeEmail).ToString());
                         }
-                        WebClient myWebClient = new WebClient();
-                        ServicePointManager.Expect100Continue = true;
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                        myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-                        byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
-                        strResult = Encoding.UTF8.GetString(responseArray);
+                        using (WebClient myWebClient = new WebClient())
+                        {
+                            ServicePointManager.Expect100Continue = true;
+                            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                            myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+                            byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
+                            strResult = Encoding.UTF8.GetString(responseArray);
+                        }
                     }
                     else if (SignInPublic.IsPhoneNumber(TxtPhoneNumber.Text.Replace(" ", "")))
                     {
@@ -293,12 +300,14 @@ namespace SignIn.Forms
                         {
                             postVars.Add(sortedMark.Name, sortedMark.GetValue(verificationCodePhone).ToString());
                         }
-                        WebClient myWebClient = new WebClient();
-                        ServicePointManager.Expect100Continue = true;
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                        myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
-                        byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
-                        strResult = Encoding.UTF8.GetString(responseArray);
+                        using (WebClient myWebClient = new WebClient())
+                        {
+                            ServicePointManager.Expect100Continue = true;
+                            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                            myWebClient.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
+                            byte[] responseArray = myWebClient.UploadValues(SignInPublic.GeturlRegister, "POST", postVars);
+                            strResult = Encoding.UTF8.GetString(responseArray);
+                        }
                     }
                     else
                     {
@@ -309,8 +318,11 @@ namespace SignIn.Forms
                     if (RegistrationReturn.Success.ToLower() == "true")
                     {
                         // The countdown runs on its own thread so Thread.Sleep does not block the
-                        // UI; it receives 60 as an object and unboxes it with (int) in Timer.
-                        Thread thread = new Thread(Timer);
+                        // UI; it receives 60 as an object and unboxes it with (int) in Timer. Tag is
+                        // set here as well, so that a click queued behind this one sends no second
+                        // code, and a background thread does not keep the program running.
+                        BtnGetVerificationCode.Tag = "false";
+                        Thread thread = new Thread(Timer) { IsBackground = true };
                         thread.Start(60);
                     }
                     else
@@ -320,7 +332,7 @@ namespace SignIn.Forms
                 }
                 catch (Exception ex)
                 {
-                    if (SignInPublic.IShttp)
+                    if (SignInPublic.IShttp || !(ex is WebException))
                     {
                         if ((ex.Message.Contains("(443)") || ex.Message.Contains("(80)")) || ex.Message.Contains("主机的连接请求失败"))
                             Public.Tipsshow(language._NetStatusError);
