@@ -51,6 +51,24 @@ namespace Administration.Tests
             return row;
         }
 
+        /// <summary>
+        /// Installs each model from its row with that button, answering the popups; only TP80's
+        /// silent install asks to unplug the USB cable.
+        /// </summary>
+        private static void Install<T>(FormMain main, string button, params string[] models) where T : Control
+        {
+            foreach (string model in models)
+            {
+                Label state = Ui.Find<Label>(Row<T>(main, model), "TxtState");
+                var popups = Ui.AnswerPopups(() =>
+                {
+                    Ui.Find<Button>(state.Parent, button).PerformClick();
+                    Assert.True(Ui.WaitFor(() => state.Text == "Installed", 30), state.Text);
+                });
+                Assert.Equal(model == "TP80" ? new[] { "Unplug the USB cable" } : new string[0], popups);
+            }
+        }
+
         private static void Select(FormMain main, string page)
         {
             Ui.Find<TabControl>(main, "TabControlMain").SelectedTab = Ui.Find<TabPage>(main, page);
@@ -68,16 +86,7 @@ namespace Administration.Tests
                 Assert.Equal("Not installed", state.Text);
 
                 // N41 takes the upgrade package; TP80's silent installer ends in a lower-case "exe".
-                foreach (string model in new[] { "N41", "TP80" })
-                {
-                    Label modelState = Ui.Find<Label>(Row<DriverInstallation_WasInstalled>(main, model), "TxtState");
-                    var popups = Ui.AnswerPopups(() =>
-                    {
-                        Ui.Find<Button>(modelState.Parent, "BtnRenew").PerformClick();
-                        Assert.True(Ui.WaitFor(() => modelState.Text == "Installed", 30), modelState.Text);
-                    });
-                    Assert.Equal(model == "TP80" ? new[] { "Unplug the USB cable" } : new string[0], popups);
-                }
+                Install<DriverInstallation_WasInstalled>(main, "BtnRenew", "N41", "TP80");
                 Assert.Contains("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
 
                 // With no lpadmin to call, the uninstall fails and says so.
@@ -133,16 +142,7 @@ namespace Administration.Tests
             {
                 main.Show();
                 Select(main, "tabPrinters");
-                foreach (string model in new[] { "TP80", "HM-E200" })
-                {
-                    Label state = Ui.Find<Label>(Row<PrinterManagement_Download>(main, model), "TxtState");
-                    var popups = Ui.AnswerPopups(() =>
-                    {
-                        Ui.Find<Button>(state.Parent, "BtnInstall").PerformClick();
-                        Assert.True(Ui.WaitFor(() => state.Text == "Installed", 30), state.Text);
-                    });
-                    Assert.Equal(model == "TP80" ? new[] { "Unplug the USB cable" } : new string[0], popups);
-                }
+                Install<PrinterManagement_Download>(main, "BtnInstall", "TP80", "HM-E200");
                 Assert.Contains("printer TP80 ", VendorServer.Lp("lpstat", "-p"));
                 Assert.Contains("printer HPRT-HM-E200 ", VendorServer.Lp("lpstat", "-p"));
 
