@@ -198,9 +198,9 @@ namespace SignIn.Forms
             {
                 // When IShttp is false and the request itself failed, the flag is set and the
                 // handler runs once more. The second run sees true, so it shows an error instead of
-                // retrying again. Any other error is shown at once, so that a request the server
-                // received is not sent twice. The sender and e arguments are not read, so null is
-                // passed.
+                // retrying again. Any other error, such as a reply that cannot be read, is shown at
+                // once, so that the request is not sent again. The sender and e arguments are not
+                // read, so null is passed.
                 if (SignInPublic.IShttp || !(ex is WebException))
                 {
                     // Errors are recognised by their message text, including one localized

@@ -211,8 +211,8 @@ namespace SignIn.Forms
             {
                 // On the first failure of the request itself IShttp is false: it is set to true and
                 // the whole click is run once more. Because the flag stays true afterwards, a second
-                // failure is shown to the user instead of recursing again. Any other error is shown
-                // at once, so that a request the server received is not sent twice.
+                // failure is shown to the user instead of recursing again. Any other error, such as a
+                // reply that cannot be read, is shown at once, so that the request is not sent again.
                 if (SignInPublic.IShttp || !(ex is WebException))
                 {
                     // Connection failures are recognised by the text of the exception message:
