@@ -50,10 +50,10 @@ namespace Administration.helper
         /// <param name="value">值</param>
         public static void WriteNodeValue(string node, bool value = false)
         {
-            var aa = typeof(Properties.Settings).GetFields().FirstOrDefault(f => f.Name == node);
+            var field = typeof(Properties.Settings).GetFields().FirstOrDefault(f => f.Name == node);
             try
             {
-                aa?.SetValue(value, value);
+                field?.SetValue(value, value);
             }
             catch { }
             NorviTra.SignIn.SignInLanguageAdmin.updateinfo(LanguageDefine, "Valve/" + node, "", value.ToString());

@@ -59,10 +59,10 @@ namespace Administration.helper
                 ProcessStartInfo startinfo = new ProcessStartInfo(Path.GetFullPath(files[0]), "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 pro.WaitForExit(); //等待进程退出
-                int temp = pro.ExitCode;
+                int exitCode = pro.ExitCode;
                 pro.Close();
                 pro.Dispose();
-                if (temp == 0)
+                if (exitCode == 0)
                     return true;
                 return false;
             }
@@ -169,7 +169,7 @@ namespace Administration.helper
                 if (response != null) response.Close();
             }
             SimpleLog.Log(string.Format("{0} 安装蓝牙返回的状态{1}", Model, tipInfo), "");
-            return (tipInfo > 0) ? true : false;
+            return tipInfo > 0;
         }
         /// <summary>
         /// http静默下载文件(旧驱动)
@@ -324,10 +324,10 @@ namespace Administration.helper
                 ProcessStartInfo startinfo = new ProcessStartInfo(Path.GetFullPath(Exe), "/P=" + path + "/D=") { WindowStyle = ProcessWindowStyle.Hidden };
                 Process pro = Process.Start(startinfo);
                 pro.WaitForExit(); //等待进程退出
-                int temp = pro.ExitCode;
+                int exitCode = pro.ExitCode;
                 pro.Close();
                 pro.Dispose();
-                if (temp == 0)
+                if (exitCode == 0)
                     return true;
                 return false;
             }

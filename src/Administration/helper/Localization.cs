@@ -84,10 +84,10 @@ namespace Administration.helper
                 Lang = xmlFile.GetAttribute("Type");
                 // The reader only moves forward, so the sections must appear in the file in this
                 // order; a section placed earlier than the one before it is not found.
-                paraseXml(xmlFile, "Menu", menu);
-                paraseXml(xmlFile, "Toolbar", toolbar);
-                paraseXml(xmlFile, "FormLang", formlang);
-                paraseXml(xmlFile, "Dialog", dialog);
+                ParseXml(xmlFile, "Menu", menu);
+                ParseXml(xmlFile, "Toolbar", toolbar);
+                ParseXml(xmlFile, "FormLang", formlang);
+                ParseXml(xmlFile, "Dialog", dialog);
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace Administration.helper
         /// element seen. A duplicate key throws inside the loop, which silently ends that section
         /// and keeps only the entries read so far.
         /// </summary>
-        private static void paraseXml(XmlReader reader, string item, Dictionary<string, string> obj)
+        private static void ParseXml(XmlReader reader, string item, Dictionary<string, string> dict)
         {
             try
             {
@@ -121,7 +121,7 @@ namespace Administration.helper
                 {
                     if (subTree.NodeType == XmlNodeType.Element)
                         if (subTree.Name == "item")
-                            obj.Add(lastItem + ItemSeparator + subTree.GetAttribute("Key"), subTree.GetAttribute("Title"));
+                            dict.Add(lastItem + ItemSeparator + subTree.GetAttribute("Key"), subTree.GetAttribute("Title"));
                         else
                             lastItem = subTree.Name;
                 }
@@ -157,11 +157,10 @@ namespace Administration.helper
                         // last page are left out.
                         if (ctl.Name.Contains("TabControl"))
                         {
-                            string[] titles = value.Split(new char[] { ',' }).ToArray();
+                            string[] titles = value.Split(',');
                             for (int i = 0; i < titles.Length && i < ((TabControl)ctl).TabPages.Count; i++)
                             {                             
-                                TabControl tp = (TabControl)ctl;
-                                tp.TabPages[i].Text = titles[i];
+                                ((TabControl)ctl).TabPages[i].Text = titles[i];
                             }                          
                         }
                         ctl.Text = value;

@@ -122,7 +122,7 @@ namespace Administration.helper
             if (OpenPrinter(printerName, out handle, ref defaults))
             {
                 // 打开打印机属性窗口
-                int result = PrinterProperties(new WindowInteropHelper(win).Handle, handle);
+                PrinterProperties(new WindowInteropHelper(win).Handle, handle);
                 ClosePrinter(handle);
             }
         }
@@ -142,7 +142,7 @@ namespace Administration.helper
                 // 2, 4 and 8 are DM_OUT_BUFFER, DM_IN_PROMPT and DM_IN_BUFFER; the prompt flag
                 // shows the driver's document settings dialog. A Window that was never shown has
                 // no native handle yet, so the owner passed is zero.
-                int ret = DocumentProperties(new WindowInteropHelper(new Window()).Handle, handle, printerName, IntPtr.Zero, IntPtr.Zero, (2 | 4 | 8));
+                DocumentProperties(new WindowInteropHelper(new Window()).Handle, handle, printerName, IntPtr.Zero, IntPtr.Zero, (2 | 4 | 8));
                 ClosePrinter(handle);
             }
         }
@@ -166,14 +166,13 @@ namespace Administration.helper
                 // a buffer of that size.
                 if (cbNeeded > 0)
                 {
-                    IntPtr pAddr = Marshal.AllocHGlobal((int)cbNeeded);
+                    IntPtr pAddr = Marshal.AllocHGlobal(cbNeeded);
                     bSuccess = GetPrinter(handle, 2, pAddr, cbNeeded, out cbNeeded);
                     if (bSuccess)
                     {
-                        PRINTER_INFO_2 pinfo2 = new PrinterHelper.PRINTER_INFO_2();
                         // PtrToStructure reads fields in declaration order, so PRINTER_INFO_2 must
                         // keep the native field order and types.
-                        pinfo2 = (PrinterHelper.PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
+                        PRINTER_INFO_2 pinfo2 = (PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
                         intStatusCodeValue = Convert.ToInt32(pinfo2.Status);
                     }
                     Marshal.FreeHGlobal(pAddr);
@@ -189,8 +188,6 @@ namespace Administration.helper
         /// </summary>
         public static bool CheckIsEnable(string printername, int intStatusCodeValue)
         {
-            bool isEnable = false;
-
             // 没有需要打印的任务，直接返回
             if (PrinterHelper.GetTaskNumber(printername) == 0)
             {
@@ -201,7 +198,7 @@ namespace Administration.helper
             {
                 return true;
             }
-            return isEnable;
+            return false;
         }
 
         /// <summary>

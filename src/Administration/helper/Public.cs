@@ -38,7 +38,7 @@ namespace Administration.helper
         /// <param name="password">密</param>
         private static bool UPZipFileByPassword(string TargetFile, string fileDir, string password)
         {
-            bool resoult = true;
+            bool result = true;
             ZipInputStream stream = null;
             FileStream fileWriter = null;
             try
@@ -114,19 +114,15 @@ namespace Administration.helper
                         fileWriter.Close();
                     }
                 }
-                if (entry != null)
-                {
-                    entry = null;
-                }
                 if (stream != null)
                 {
                     stream.Close();
                 }
-                return resoult;
+                return result;
             }
             catch (Exception op)
             {
-                resoult = false;
+                result = false;
                 throw op;
             }
             finally
@@ -161,11 +157,9 @@ namespace Administration.helper
         /// </summary>
         public static List<String> InitLocalprinter()
         {
-            List<String> lister = LocalPrinter.GetLocalPrinters();
-
-            return lister;
+            return LocalPrinter.GetLocalPrinters();
         }
-        static string path = "19\\d{9}$|15[0-35-9]\\d{8}$|13[0-35-9]\\d{8}$|18[0135-9]\\d{8}$|17[0135-9]\\d{8}$|14[0135-9]\\d{8}$";
+        static string phonePattern = "19\\d{9}$|15[0-35-9]\\d{8}$|13[0-35-9]\\d{8}$|18[0135-9]\\d{8}$|17[0135-9]\\d{8}$|14[0135-9]\\d{8}$";
         /// <summary>
         /// 验证手机号码格式是否正确
         /// </summary>
@@ -178,16 +172,7 @@ namespace Administration.helper
                 // inside the try and returns false.
                 if (phonenumber.Length == 11)
                 {
-                    bool b = System.Text.RegularExpressions.Regex.IsMatch(phonenumber, path);
-                    if (b)
-                    {
-                        return true;
-
-                    }
-                    else
-                    {
-                        return false;
-                    }
+                    return System.Text.RegularExpressions.Regex.IsMatch(phonenumber, phonePattern);
                 }
                 else
                 {

@@ -28,7 +28,6 @@ namespace Administration.helper
         /// <param name="displayName">赖以判断是否为指定卸载驱动的名字</param>
         public static string GetProductCode(string displayName)
         {
-            string item = "";
             string productCode = string.Empty;
             string uninstallKeyName = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             string uninstallKeyUpdate = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
@@ -43,7 +42,6 @@ namespace Administration.helper
                 {
                     // Subkeys without DisplayName throw here and are skipped by the empty catch.
                     string d = sk.GetValue("DisplayName").ToString();
-                    item += d;
                     // Substring match; the first matching subkey wins.
                     if (d.Contains(displayName))
                     {

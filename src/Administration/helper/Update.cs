@@ -9,9 +9,9 @@ namespace Administration.helper
         {
             try
             {
-                string pver = GetVersion(System.AppDomain.CurrentDomain.BaseDirectory + "\\Administration.exe");
+                string programVersion = GetVersion(System.AppDomain.CurrentDomain.BaseDirectory + "\\Administration.exe");
 
-                if (pver!=cfgServer)
+                if (programVersion!=cfgServer)
                 {
                     return true;
                 }
@@ -24,10 +24,7 @@ namespace Administration.helper
 
         private static string GetVersion(string path)
         {
-            string resoult = string.Empty;
-            System.Diagnostics.FileVersionInfo TheFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
-            resoult = TheFileVersionInfo.FileVersion;
-            return resoult;
+            return System.Diagnostics.FileVersionInfo.GetVersionInfo(path).FileVersion;
         }
     }
 }

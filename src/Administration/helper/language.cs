@@ -490,7 +490,6 @@ namespace Administration.helper
                 // Every failure below is caught and logged by the outer handler. The fields then
                 // keep whatever values they had before the call.
                 XmlDocument doc = new XmlDocument();
-                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                 // The file is read from the program's base directory, not from the current working
                 // directory. If the file is missing, Load throws and the exception is logged.
                 string langPath = AppDomain.CurrentDomain.BaseDirectory + "XmlLanguage.xml";
@@ -517,7 +516,6 @@ namespace Administration.helper
                 // unchanged.
                 foreach (var item in DicLanguage)
                 {
-                    var n = typeof(language);
                     try
                     {
                         // The lookup uses GetFields() with no binding flags, so it sees only
@@ -526,9 +524,9 @@ namespace Administration.helper
                         // Password. All the matched fields here are static, so SetValue ignores
                         // its first argument. A key with no matching field is skipped without
                         // error.
-                        n.GetFields().FirstOrDefault(f => f.Name == item.Key)?.SetValue(item.Value, item.Value);
+                        typeof(language).GetFields().FirstOrDefault(f => f.Name == item.Key)?.SetValue(item.Value, item.Value);
                     }
-                    catch (Exception e1)
+                    catch
                     {
                     }
                 }
