@@ -65,7 +65,7 @@ namespace Administration
         /// 诊断类别一：标题二文本
         /// </summary>
         [DefaultValue("xxxx")]
-        public string SettinglblTilteTwo
+        public string SettinglblTitleTwo
         {
             get { return this.lbl_TitleTwo.Text; }
             set
@@ -176,7 +176,7 @@ namespace Administration
                     {
                         // This waits up to 10 seconds for Running. A timeout or a start failure
                         // throws, and the catch below reports ErrorMsg4.
-                        ServiceUtil.StarService("SPOOLER");
+                        ServiceUtil.StartService("SPOOLER");
                         Thread.Sleep(1000);
                         // Succ, rather than Normal, means the service had to be started by this
                         // check.
@@ -212,7 +212,7 @@ namespace Administration
         private Tuple<DiagnosticsStatus, string> PrinterTaskStatus()
         {
             DiagnosticsStatus ds = DiagnosticsStatus.Normal;
-            // Reads the name stored by SettinglblTilteTwo, so that property has to be set before
+            // Reads the name stored by SettinglblTitleTwo, so that property has to be set before
             // the panel is shown.
             int code = PrinterHelper.GetPrinterStatusCodeInt(PrinterName);
             string des = string.Empty;
@@ -345,7 +345,7 @@ namespace Administration
         /// </summary>
         /// <param name="name">服务名称</param>
         /// <returns>启动成功返回True，否则False</returns>
-        public static bool StarService(string name)
+        public static bool StartService(string name)
         {
             ServiceController sc = null;
             try

@@ -52,25 +52,25 @@ namespace Administration.Controls
         {
             try
             {
-                bool b = false;
+                bool installed = false;
                 // Prefers the silent installer. The suffix check ignores case, so "exe" and "EXE"
                 // both match.
                 if (SilentUrl != "" && SilentUrl.Substring(SilentUrl.Length - 3, 3).ToUpper() == "EXE")
                 {
-                    b = HttpDown.HttpDownloadSilent(SilentUrl, Model);
-                    if (b)
+                    installed = HttpDown.HttpDownloadSilent(SilentUrl, Model);
+                    if (installed)
                         Public.Tipsshow(helper.language.UnpluggingUSB);
                 }
                 else if (Url.Substring(Url.Length - 3, 3).ToUpper() == "EXE")
                 {
-                    b = HttpDown.HttpDownload(Url);
+                    installed = HttpDown.HttpDownload(Url);
                 }
                 else
-                    b = HttpDown.HttpDownloadExe(Url);
+                    installed = HttpDown.HttpDownloadExe(Url);
                 // Label changes must happen on the UI thread. The string argument is unused.
                 Action<string> act = (x) =>
                 {
-                    if (!b)
+                    if (!installed)
                     {
                         TxtState.Text = helper.language.InstallationFailure;
                         BtnRenew.Visible = true;
@@ -117,10 +117,10 @@ namespace Administration.Controls
                     
                         // A result of 0 counts as success. Any other value falls back to checking
                         // whether the printer is still listed.
-                        int Result = Uninstall.UnInstallDriver(model);
+                        int result = Uninstall.UnInstallDriver(model);
                     Action<string> act = (x) =>
                     {
-                        if (Result == 0)
+                        if (result == 0)
                         {
                             TxtState.Text = helper.language.UninstallSuccessful;
                         }

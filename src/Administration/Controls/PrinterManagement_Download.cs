@@ -95,7 +95,7 @@ namespace Administration.Controls
 
             try
             {
-                bool flag = false;
+                bool installed = false;
 
 
 
@@ -106,24 +106,24 @@ namespace Administration.Controls
 
                     if (COM != "" && COM != null)
                     {
-                        flag = HttpDown.HttpDownloadBluetooth(SilentUrl, COM, Model);
+                        installed = HttpDown.HttpDownloadBluetooth(SilentUrl, COM, Model);
                     }
                     else
                     {
-                        flag = HttpDown.HttpDownloadSilent(SilentUrl, Model);
-                        if(flag) Public.Tipsshow(language.UnpluggingUSB);
+                        installed = HttpDown.HttpDownloadSilent(SilentUrl, Model);
+                        if(installed) Public.Tipsshow(language.UnpluggingUSB);
                     }
                 }
                 else if (Url.Substring(Url.Length - 3, 3).ToLower() == "exe")
                 {
-                    flag = HttpDown.HttpDownload(Url);
+                    installed = HttpDown.HttpDownload(Url);
                 }
                 else
-                flag = HttpDown.HttpDownloadExe(Url);
+                installed = HttpDown.HttpDownloadExe(Url);
 
                 this.Invoke(new Action<string>(x =>
                         {
-                            if (!flag)
+                            if (!installed)
                             {
                                 TxtState.Text = language.InstallationFailure;
 

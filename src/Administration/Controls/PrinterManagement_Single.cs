@@ -36,7 +36,6 @@ namespace Administration.Controls
             using (var   pd = new PrintDocument())
             {
                 pd.PrinterSettings.PrinterName = model;
-                var   size = pd.DefaultPageSettings.PaperSize;
                 pd.PrintPage += delegate(Object s, PrintPageEventArgs args)
                 {
                     var    str = "";
@@ -97,8 +96,8 @@ namespace Administration.Controls
         {
             try
             {
-            PrintServer Machinepcer = new  PrintServer();
-            var queue = Machinepcer.GetPrintQueue(Model);
+            PrintServer printServer = new  PrintServer();
+            var queue = printServer.GetPrintQueue(Model);
 
             var jobs = queue.GetPrintJobInfoCollection();
             int i = 0;
@@ -108,7 +107,7 @@ namespace Administration.Controls
 			}
             jobs.Dispose();
             queue.Dispose();
-            Machinepcer.Dispose();
+            printServer.Dispose();
             Public.Tipsshow(language.PrinteringNum+i.ToString()); 
             }catch(Exception ex)
             {

@@ -45,7 +45,7 @@ namespace Administration.Forms
                 lb_Pg.Text = string.Format(Resources.PgHint, value, lb_Pg.Tag);
                 // lb_Pg is AutoSize, so its width follows the text; re-centre it over lbl_Waiting.
                 // Width 30 gives x = (188 - 30) / 2 = 79.
-                int x = (int)(lbl_Waiting.Width - lb_Pg.Width) / 2;
+                int x = (lbl_Waiting.Width - lb_Pg.Width) / 2;
                 int y = lb_Pg.Location.Y;
                 lb_Pg.Location = new Point(x, y);
             }
@@ -99,15 +99,13 @@ namespace Administration.Forms
                 {
                     this.FormBorderStyle = FormBorderStyle.None;
                     //定位位置
-                    var xType = owner?.GetType();
-                    Form asForm = owner as Form;
                     // 1024x768 gives (1024 - 188) / 2 = 418 and (768 - 146) / 2 = 311.
                     int xWidth = (locationwidth - this.Width) / 2;
                     int xHeight = (locationheight - this.Height) / 2;
                     this.Location = new Point(xWidth, xHeight);
                 }
             }
-            catch (Exception ex) { }
+            catch { }
         }
 
         protected override void Dispose(bool disposing)

@@ -168,7 +168,7 @@ namespace Administration.Forms
 
         private void StartDiagnostics()
         {
-            diagnosticsUnderway.SettinglblTilteTwo = cmbPrinter.Text;
+            diagnosticsUnderway.SettinglblTitleTwo = cmbPrinter.Text;
             diagnosticsUnderway.IsMouseClick = true;
             diagnosticsUnderway.Visible = true;
         }

@@ -74,10 +74,10 @@ namespace Administration.Forms
 
         private void Button_MouseHover(object sender, EventArgs e)
         {
-            var ss = (Button)sender;
+            var button = (Button)sender;
             // Hover and leave handlers cast the sender to Button, so they must only be attached to
             // buttons.
-            ss.BackgroundImage = Administration.Properties.Resources.RounBack_s;
+            button.BackgroundImage = Administration.Properties.Resources.RounBack_s;
         }
 
         protected override void Dispose(bool disposing)
@@ -91,8 +91,8 @@ namespace Administration.Forms
 
         private void Button_MouseLeave(object sender, EventArgs e)
         {
-            var ss = (Button)sender;
-            ss.BackgroundImage = Administration.Properties.Resources.RounBack;
+            var button = (Button)sender;
+            button.BackgroundImage = Administration.Properties.Resources.RounBack;
         }
 
         /// <summary>
