@@ -28,7 +28,7 @@ namespace NorviTra.SignIn
         /// Same envelope as RegistrationReturn, but data carries the full user profile returned
         /// after login.
         /// </summary>
-        public class RegistrationReturn1
+        public class LogInReturn
         {
             public string Success { get; set; }
 
@@ -36,10 +36,10 @@ namespace NorviTra.SignIn
 
             public string Reason { get; set; }
 
-            public Data2 data { get; set; }
+            public UserData data { get; set; }
         }
 
-        public class Data2
+        public class UserData
         {
             public string code { get; set; }
             public string userid { get; set; }

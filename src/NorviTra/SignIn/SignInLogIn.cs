@@ -194,7 +194,7 @@ namespace NorviTra.SignIn
                         result = System.Text.Encoding.UTF8.GetString(responsebytes);
                     }
                     // 针对Json格式字符串进行解析
-                    SignInJson.RegistrationReturn1 model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.RegistrationReturn1>(result);
+                    SignInJson.LogInReturn model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.LogInReturn>(result);
                     if (model.Success.ToLower() == "true")
                     {
                         SignInPublic.userId = model.data.userid;
@@ -253,7 +253,7 @@ namespace NorviTra.SignIn
 						result = System.Text.Encoding.UTF8.GetString(responsebytes);
 					}
 					// 针对Json格式字符串进行解析
-					SignInJson.RegistrationReturn1 model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.RegistrationReturn1>(result);
+					SignInJson.LogInReturn model = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInJson.LogInReturn>(result);
 					if (model.Success.ToLower() == "true")
 					{
 						SignInPublic.userId = model.data.userid;
@@ -262,7 +262,7 @@ namespace NorviTra.SignIn
 						SignInPublic.phone = model.data.phone;
 						SignInPublic.email = model.data.email;
 						SignInPublic.userName = model.data.username;
-						SignInStruct.accountNumber = signIn.phone; ;
+						SignInStruct.accountNumber = signIn.phone;
 						return true;
 					}
 				}

@@ -30,7 +30,7 @@ namespace NorviTra.SignIn
 		/// <summary>
 		/// 验证手机号码里的正则表达式
 		/// </summary>
-		private static string path = @"^((13[0-9])|(15[^4,\D])|(17[0-9])|(18[0-9])|(19[0-9]))\d{8}$";
+		private static string phonePattern = @"^((13[0-9])|(15[^4,\D])|(17[0-9])|(18[0-9])|(19[0-9]))\d{8}$";
 		/// <summary>
 		/// 验证输入的手机号码是否合法
 		/// </summary>
@@ -43,15 +43,7 @@ namespace NorviTra.SignIn
 
 				if (phonenumber.Length == 11)
 				{
-					bool right = System.Text.RegularExpressions.Regex.IsMatch(phonenumber, path);//通过正则表达式来匹配手机号
-					if (right)
-					{
-						return true;
-					}
-					else
-					{
-						return false;
-					}
+					return System.Text.RegularExpressions.Regex.IsMatch(phonenumber, phonePattern);//通过正则表达式来匹配手机号
 				}
 				else
 				{
@@ -69,18 +61,8 @@ namespace NorviTra.SignIn
 		/// <returns></returns>
 		public static bool IsEmail(string str)
 		{
-			bool r = true;
-			string s = @"^[a-zA-Z0-9_-]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$";
-			System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(str, s);
-			if (m.Success)
-			{
-				r = true;
-			}
-			else
-			{
-				r = false;
-			}
-			return r;
+			string pattern = @"^[a-zA-Z0-9_-]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$";
+			return System.Text.RegularExpressions.Regex.IsMatch(str, pattern);
 		}
 		/// <summary>
 		/// SHA加密(防篡改,加签操作-接口流程走签名,安全流程,大小写敏感)

@@ -160,22 +160,22 @@ namespace SignIn.Forms
                 // SortedDictionary gives the signed content a fixed key order whatever the field
                 // order. Add throws on a duplicate key, which the catch below turns into a
                 // message.
-                IDictionary<string, string> sl_Dic = new SortedDictionary<string, string>();
+                IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
                 foreach (FieldInfo f in register.GetType().GetFields())
                 {
                     // The app key enters the signed content under the name "key" and takes its
                     // value from SignInStruct.appKey.
                     if (f.Name == "appKey")
                     {
-                        sl_Dic.Add("key", SignInStruct.appKey);
+                        sortedParams.Add("key", SignInStruct.appKey);
                         continue;
                     }
-                    sl_Dic.Add(f.Name, f.GetValue(register).ToString());
+                    sortedParams.Add(f.Name, f.GetValue(register).ToString());
 
                 }
                 // The signature is computed before the form is built, because the form loop reads
                 // the signature field.
-                register.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sl_Dic));//签名算法
+                register.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));//签名算法
                 NameValueCollection form = new NameValueCollection();
                 foreach (FieldInfo f in register.GetType().GetFields())
                 {
@@ -184,12 +184,12 @@ namespace SignIn.Forms
                 // UploadValues sends the fields form-encoded and blocks the UI thread until the
                 // reply arrives.
                 byte[] result = http.UploadValues(SignInPublic.GeturlRegister, "POST", form);
-                string context = Encoding.UTF8.GetString(result);
-                RegistrationReturn dataString = JsonConvert.DeserializeObject<RegistrationReturn>(context);
-                helper.Public.Tipsshow(dataString.Reason);
+                string responseText = Encoding.UTF8.GetString(result);
+                RegistrationReturn reply = JsonConvert.DeserializeObject<RegistrationReturn>(responseText);
+                helper.Public.Tipsshow(reply.Reason);
                 // Success is a string compared case-insensitively. If it is null, the comparison
                 // throws and the catch shows the message.
-                if (dataString.Success.ToLower() == "true")
+                if (reply.Success.ToLower() == "true")
                 {
                     Close();
                 }
@@ -226,7 +226,7 @@ namespace SignIn.Forms
             {
                 try
                 {
-                    string context = "";
+                    string responseText = "";
                     if (SignInPublic.IsEmail(TxtPhoneNumber.Text.Replace(" ", "")))
                     {
                         verificationCodeEmail.email = TxtPhoneNumber.Text.Replace(" ", "");
@@ -235,24 +235,24 @@ namespace SignIn.Forms
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         http.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
                         verificationCodeEmail.timestamp = SignInPublic.GettimeStamp(DateTime.Now);
-                        IDictionary<string, string> sl_Dic = new SortedDictionary<string, string>();
+                        IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
                         foreach (FieldInfo f in verificationCodeEmail.GetType().GetFields())
                         {
                             if (f.Name == "appKey")
                             {
-                                sl_Dic.Add("key", SignInStruct.appKey);
+                                sortedParams.Add("key", SignInStruct.appKey);
                                 continue;
                             }
                             // The field is named event_ because event is a C# keyword. The server
                             // sees it as "event" in both the signed content and the form.
                             if (f.Name== "event_")
                             {
-                                sl_Dic.Add("event", f.GetValue(verificationCodeEmail).ToString());
+                                sortedParams.Add("event", f.GetValue(verificationCodeEmail).ToString());
                                 continue;
                             }
-                            sl_Dic.Add(f.Name, f.GetValue(verificationCodeEmail).ToString());
+                            sortedParams.Add(f.Name, f.GetValue(verificationCodeEmail).ToString());
                         }
-                        verificationCodeEmail.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sl_Dic));//签名算法
+                        verificationCodeEmail.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));//签名算法
                         NameValueCollection form = new NameValueCollection();
                         foreach (FieldInfo f in verificationCodeEmail.GetType().GetFields())
                         {
@@ -262,44 +262,43 @@ namespace SignIn.Forms
                                 form.Add(f.Name, f.GetValue(verificationCodeEmail).ToString());
                         }
                         byte[] bResult = http.UploadValues(SignInPublic.GeturlRegister, "POST", form);
-                        context = Encoding.UTF8.GetString(bResult);
+                        responseText = Encoding.UTF8.GetString(bResult);
                     }
                     else if (SignInPublic.IsPhoneNumber(TxtPhoneNumber.Text.Replace(" ", "")))
                     {
                         verificationCodePhone.phone = TxtPhoneNumber.Text.Replace(" ", "");
-                        string URL = SignInPublic.GeturlRegister;
                         WebClient http = new WebClient();
                         ServicePointManager.Expect100Continue = true;
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         http.Headers.Add("Accept-Language", SignInLanguageAdmin.LanguageMappingTable(SignInLanguageAdmin._DefaultLanguage));
                         verificationCodePhone.timestamp = SignInPublic.GettimeStamp(DateTime.Now);
-                        IDictionary<string, string> sl_Dic = new SortedDictionary<string, string>();
+                        IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
                         foreach (FieldInfo f in verificationCodePhone.GetType().GetFields())
                         {
                             if (f.Name == "appKey")
                             {
-                                sl_Dic.Add("key", SignInStruct.appKey);
+                                sortedParams.Add("key", SignInStruct.appKey);
                                 continue;
                             }                           
-                            sl_Dic.Add( f.Name, f.GetValue(verificationCodePhone).ToString());
+                            sortedParams.Add( f.Name, f.GetValue(verificationCodePhone).ToString());
 
                         }
-                        verificationCodePhone.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sl_Dic));//签名算法
+                        verificationCodePhone.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));//签名算法
                         NameValueCollection form = new NameValueCollection();
                         foreach (FieldInfo f in verificationCodePhone.GetType().GetFields())
                         {
                             form.Add(f.Name, f.GetValue(verificationCodePhone).ToString());
                         }
-                        byte[] bResult = http.UploadValues(URL, "POST", form);
-                        context = Encoding.UTF8.GetString(bResult);
+                        byte[] bResult = http.UploadValues(SignInPublic.GeturlRegister, "POST", form);
+                        responseText = Encoding.UTF8.GetString(bResult);
                     }
                     else
                     {
                         helper.Public.Tipsshow(helper.language._Petca);
                         return;
                     }
-                    RegistrationReturn dataString = JsonConvert.DeserializeObject<RegistrationReturn>(context);
-                    if (dataString.Success.ToLower() == "true")
+                    RegistrationReturn reply = JsonConvert.DeserializeObject<RegistrationReturn>(responseText);
+                    if (reply.Success.ToLower() == "true")
                     {
                         // The countdown runs on its own thread so that Sleep does not freeze the
                         // dialog.
@@ -311,7 +310,7 @@ namespace SignIn.Forms
                     }
                     else
                     {
-                        helper.Public.Tipsshow(dataString.Reason);
+                        helper.Public.Tipsshow(reply.Reason);
                     }
                 }
                 catch (Exception ex)
@@ -408,18 +407,18 @@ namespace SignIn.Forms
         /// </summary>
         private void Txt_Enter(object sender, EventArgs e)
         {
-            TextBox _Sge = (TextBox)sender;
-            if (!Convert.ToBoolean(_Sge.Tag.ToString()))
+            TextBox box = (TextBox)sender;
+            if (!Convert.ToBoolean(box.Tag.ToString()))
             {
-                _Sge.Text = "";
+                box.Text = "";
             }
-            _Sge.ForeColor = Color.Black;
-            if (_Sge.Name == "TxtPassword" || _Sge.Name == "TxtDuplicatepassword")
+            box.ForeColor = Color.Black;
+            if (box.Name == "TxtPassword" || box.Name == "TxtDuplicatepassword")
             {
-                if (_Sge.ForeColor == Color.Black)
-                    _Sge.PasswordChar = '*';
+                if (box.ForeColor == Color.Black)
+                    box.PasswordChar = '*';
                 else
-                    _Sge.PasswordChar = '\0';
+                    box.PasswordChar = '\0';
             }
         }
 
@@ -429,39 +428,39 @@ namespace SignIn.Forms
         /// </summary>
         private void Txt_Leave(object sender, EventArgs e)
         {
-            TextBox _Sge = (TextBox)sender;
-            if (_Sge.Text == "")
+            TextBox box = (TextBox)sender;
+            if (box.Text == "")
             {
-                switch (_Sge.Name)
+                switch (box.Name)
                 {
                     case "TxtPhoneNumber":
-                        _Sge.Text = helper.language._Account;
+                        box.Text = helper.language._Account;
                         break;
                     case "TxtVerificationCode":
-                        _Sge.Text = helper.language._IdentifyingCode;
+                        box.Text = helper.language._IdentifyingCode;
                         break;
                     case "TxtPassword":
-                        _Sge.Text = helper.language._Password;
+                        box.Text = helper.language._Password;
                         break;
                     case "TxtDuplicatepassword":
-                        _Sge.Text = helper.language._ConfirmPassword;
+                        box.Text = helper.language._ConfirmPassword;
                         break;
                     default:
                         break;
                 }
-                _Sge.ForeColor = Color.LightGray;
-                _Sge.Tag = "false";
+                box.ForeColor = Color.LightGray;
+                box.Tag = "false";
             }
             else
             {
-                _Sge.Tag = "true";
+                box.Tag = "true";
             }
-            if (_Sge.Name == "TxtPassword" || _Sge.Name == "TxtDuplicatepassword")
+            if (box.Name == "TxtPassword" || box.Name == "TxtDuplicatepassword")
             {
-                if (_Sge.ForeColor == Color.Black)
-                    _Sge.PasswordChar = '*';
+                if (box.ForeColor == Color.Black)
+                    box.PasswordChar = '*';
                 else
-                    _Sge.PasswordChar = '\0';
+                    box.PasswordChar = '\0';
             }
         }
         private void BtnRegister_MouseHover(object sender, EventArgs e)

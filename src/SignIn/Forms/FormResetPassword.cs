@@ -24,7 +24,6 @@ namespace SignIn.Forms
         SignInStruct.VerificationCode verificationCodePhone;
         public FormResetPassword()
         {
-            components = null;
             // The UI culture is set before InitializeComponent so the ComponentResourceManager
             // loads resources for the selected language.
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(SignInLanguageAdmin._DefaultLanguage);  //语言
@@ -126,9 +125,9 @@ namespace SignIn.Forms
                     // content is built in key order, and the signature field itself is replaced by
                     // "key" holding the app key. Adding or renaming a field in the request struct
                     // changes what is signed and sent.
-                    foreach (FieldInfo type in resetPassword.GetType().GetFields())
+                    foreach (FieldInfo field in resetPassword.GetType().GetFields())
                     {
-                        if (type.Name == "signature")
+                        if (field.Name == "signature")
                         {
                             sortedParams.Add("key", SignInStruct.appKey);
                         }
@@ -137,7 +136,7 @@ namespace SignIn.Forms
                             // ToString() is called on every field value, so a null field would
                             // throw here; Init sets all the string fields to "" for that reason,
                             // and timestamp is set just above.
-                            sortedParams.Add(type.Name, type.GetValue(resetPassword).ToString());
+                            sortedParams.Add(field.Name, field.GetValue(resetPassword).ToString());
                         }
                     }
                     // The signature must be computed before postVars is filled, because the second
@@ -145,9 +144,9 @@ namespace SignIn.Forms
                     // posted.
                     resetPassword.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));
                     NameValueCollection postVars = new NameValueCollection();
-                    foreach (FieldInfo mycontent in resetPassword.GetType().GetFields())
+                    foreach (FieldInfo field in resetPassword.GetType().GetFields())
                     {
-                        postVars.Add(mycontent.Name, mycontent.GetValue(resetPassword).ToString());
+                        postVars.Add(field.Name, field.GetValue(resetPassword).ToString());
                     }
                     using (WebClient myWebClient = new WebClient())
                     {
@@ -165,22 +164,22 @@ namespace SignIn.Forms
                     resetPassword.phone = TxtPhoneNumber.Text.Replace(" ", "");
                     resetPassword.timestamp = SignInPublic.GettimeStamp(DateTime.Now);
                     IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
-                    foreach (FieldInfo type in resetPassword.GetType().GetFields())
+                    foreach (FieldInfo field in resetPassword.GetType().GetFields())
                     {
-                        if (type.Name == "signature")
+                        if (field.Name == "signature")
                         {
                             sortedParams.Add("key", SignInStruct.appKey);
                         }
                         else
                         {
-                            sortedParams.Add(type.Name, type.GetValue(resetPassword).ToString());
+                            sortedParams.Add(field.Name, field.GetValue(resetPassword).ToString());
                         }
                     }
                     resetPassword.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));
                     NameValueCollection postVars = new NameValueCollection();
-                    foreach (FieldInfo sortedMark in resetPassword.GetType().GetFields())
+                    foreach (FieldInfo field in resetPassword.GetType().GetFields())
                     {                        
-                        postVars.Add(sortedMark.Name, sortedMark.GetValue(resetPassword).ToString());
+                        postVars.Add(field.Name, field.GetValue(resetPassword).ToString());
                     }
                     using (WebClient myWebClient = new WebClient())
                     {
@@ -196,12 +195,12 @@ namespace SignIn.Forms
                     Public.Tipsshow(language._Petca);
                     return;
                 }
-                SignInJson.RegistrationReturn drive = JsonConvert.DeserializeObject<SignInJson.RegistrationReturn>(result);
-                Public.Tipsshow(drive.Reason);
+                SignInJson.RegistrationReturn reply = JsonConvert.DeserializeObject<SignInJson.RegistrationReturn>(result);
+                Public.Tipsshow(reply.Reason);
                 // Success arrives as a string, compared case-insensitively with "true"; a response
                 // without it makes ToLower throw, which is handled by the catch below. The reason
                 // is shown whether or not the reset succeeded.
-                if (drive.Success.ToLower() == "true")
+                if (reply.Success.ToLower() == "true")
                 {
                     Close();
                 }
@@ -247,27 +246,27 @@ namespace SignIn.Forms
                         verificationCodeEmail.email = TxtPhoneNumber.Text.Replace(" ", "");
                         verificationCodeEmail.timestamp = SignInPublic.GettimeStamp(DateTime.Now);
                         IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
-                        foreach (FieldInfo type in verificationCodeEmail.GetType().GetFields())
+                        foreach (FieldInfo field in verificationCodeEmail.GetType().GetFields())
                         {
-                            if (type.Name == "signature")
+                            if (field.Name == "signature")
                             {
                                 sortedParams.Add("key", SignInStruct.appKey);
                             }
-                            else if (type.Name == "event_")
+                            else if (field.Name == "event_")
                             {
-                                sortedParams.Add("event", type.GetValue(verificationCodeEmail).ToString());
+                                sortedParams.Add("event", field.GetValue(verificationCodeEmail).ToString());
                             }
                             else
                             {
-                                sortedParams.Add(type.Name, type.GetValue(verificationCodeEmail).ToString());
+                                sortedParams.Add(field.Name, field.GetValue(verificationCodeEmail).ToString());
                             }
                         }
                         verificationCodeEmail.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));//获取签名
                         NameValueCollection postVars = new NameValueCollection();
-                        foreach (FieldInfo type in verificationCodeEmail.GetType().GetFields())
+                        foreach (FieldInfo field in verificationCodeEmail.GetType().GetFields())
                         {
-                            if (type.Name == "event_") postVars.Add("event", type.GetValue(verificationCodeEmail).ToString());
-                            else postVars.Add(type.Name, type.GetValue(verificationCodeEmail).ToString());
+                            if (field.Name == "event_") postVars.Add("event", field.GetValue(verificationCodeEmail).ToString());
+                            else postVars.Add(field.Name, field.GetValue(verificationCodeEmail).ToString());
                         }
                         using (WebClient myWebClient = new WebClient())
                         {
@@ -283,22 +282,22 @@ namespace SignIn.Forms
                         verificationCodePhone.phone = TxtPhoneNumber.Text.Replace(" ", "");
                         verificationCodePhone.timestamp = SignInPublic.GettimeStamp(DateTime.Now);
                         IDictionary<string, string> sortedParams = new SortedDictionary<string, string>();
-                        foreach (FieldInfo type in verificationCodePhone.GetType().GetFields())
+                        foreach (FieldInfo field in verificationCodePhone.GetType().GetFields())
                         {
-                            if (type.Name == "signature")
+                            if (field.Name == "signature")
                             {
                                 sortedParams.Add("key", SignInStruct.appKey);
                             }
                             else
                             {
-                                sortedParams.Add(type.Name, type.GetValue(verificationCodePhone).ToString());
+                                sortedParams.Add(field.Name, field.GetValue(verificationCodePhone).ToString());
                             }
                         }
                         verificationCodePhone.signature = SignInPublic.SHA(SignInPublic.GetSignContent(sortedParams));//获取签名
                         NameValueCollection postVars = new NameValueCollection();
-                        foreach (FieldInfo sortedMark in verificationCodePhone.GetType().GetFields())
+                        foreach (FieldInfo field in verificationCodePhone.GetType().GetFields())
                         {
-                            postVars.Add(sortedMark.Name, sortedMark.GetValue(verificationCodePhone).ToString());
+                            postVars.Add(field.Name, field.GetValue(verificationCodePhone).ToString());
                         }
                         using (WebClient myWebClient = new WebClient())
                         {
@@ -314,8 +313,8 @@ namespace SignIn.Forms
                         Public.Tipsshow(language._Petca);
                         return;
                     }
-                    SignInJson.RegistrationReturn RegistrationReturn = JsonConvert.DeserializeObject<SignInJson.RegistrationReturn>(strResult);
-                    if (RegistrationReturn.Success.ToLower() == "true")
+                    SignInJson.RegistrationReturn reply = JsonConvert.DeserializeObject<SignInJson.RegistrationReturn>(strResult);
+                    if (reply.Success.ToLower() == "true")
                     {
                         // The countdown runs on its own thread so Thread.Sleep does not block the
                         // UI; it receives 60 as an object and unboxes it with (int) in Timer. Tag is
@@ -327,7 +326,7 @@ namespace SignIn.Forms
                     }
                     else
                     {
-                        Public.Tipsshow(RegistrationReturn.Reason);
+                        Public.Tipsshow(reply.Reason);
                     }
                 }
                 catch (Exception ex)
@@ -429,10 +428,10 @@ namespace SignIn.Forms
                     }
                     Thread.Sleep(1000);
                 }
-                Action actionDelegatetwo = (() => { this.BtnGetVerificationCode.Text = Administration.helper.language._SendVerificationCode; this.BtnGetVerificationCode.Tag = "true"; });
+                Action restoreButton = (() => { this.BtnGetVerificationCode.Text = Administration.helper.language._SendVerificationCode; this.BtnGetVerificationCode.Tag = "true"; });
                 // this.Invoke throws if the form was closed during the countdown; the catch below
                 // logs that instead of letting the worker thread crash.
-                this.Invoke(actionDelegatetwo);
+                this.Invoke(restoreButton);
             }
             catch (Exception ex)
             {
@@ -505,19 +504,19 @@ namespace SignIn.Forms
         #region   按钮悬停事件
         private void BtnSure_MouseHover(object sender, EventArgs e)
         {
-            ((Button)sender).BackgroundImage = (Image)Resources.RounBack1_s;
+            ((Button)sender).BackgroundImage = Resources.RounBack1_s;
         }
         private void BtnSure_MouseLeave(object sender, EventArgs e)
         {
-            ((Button)sender).BackgroundImage = (Image)Resources.RounBack1_n;
+            ((Button)sender).BackgroundImage = Resources.RounBack1_n;
         }
         private void BtnGetVerificationCode_MouseHover(object sender, EventArgs e)
         {
-            ((Button)sender).BackgroundImage = (Image)Resources.RounBack_s;
+            ((Button)sender).BackgroundImage = Resources.RounBack_s;
         }
         private void BtnGetVerificationCode_MouseLeave(object sender, EventArgs e)
         {
-            ((Button)sender).BackgroundImage = (Image)Resources.RounBack;
+            ((Button)sender).BackgroundImage = Resources.RounBack;
         }
         #endregion
 
