@@ -29,7 +29,7 @@ namespace Administration.helper
                 string zipFile = path + "Driver_printer.zip";
                 if (Directory.Exists(path))
                 {
-                    Public.DelectDir(path);
+                    Public.DeleteDir(path);
                 }
                 stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
@@ -97,7 +97,7 @@ namespace Administration.helper
                 string zipFile = path + "Driver_printer.zip";
                 if (Directory.Exists(path))
                 {
-                    Public.DelectDir(path);
+                    Public.DeleteDir(path);
                 }
                 stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
@@ -190,7 +190,7 @@ namespace Administration.helper
                 string zipFile = path + "Driver_printer.zip";
                 if (Directory.Exists(path))
                 {
-                    Public.DelectDir(path);
+                    Public.DeleteDir(path);
                 }
                 stream = new FileStream(zipFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
@@ -253,7 +253,7 @@ namespace Administration.helper
             string Exe = currentPath + "\\" + Path.GetFileName(path);
             if (Directory.Exists(currentPath))
             {
-                Public.DelectDir(currentPath);
+                Public.DeleteDir(currentPath);
             }
             FileStream stream = null;
             HttpWebResponse response = null;
@@ -301,7 +301,7 @@ namespace Administration.helper
             string Exe = currentPath + "\\" + Path.GetFileName(path);
             if (Directory.Exists(currentPath))
             {
-                Public.DelectDir(currentPath);
+                Public.DeleteDir(currentPath);
             }
             FileStream stream = null;
             HttpWebResponse response = null;

@@ -275,7 +275,7 @@ namespace Administration.helper
         /// 删除源文件及其子文件夹中所有文件和文件夹.(源文件夹本身仍保留)
         /// </summary>
         /// <param name="srcPath">源文件夹</param>
-        public static  void DelectDir(string srcPath)
+        public static  void DeleteDir(string srcPath)
         {
             try
             {
