@@ -12,7 +12,6 @@ namespace Administration.Forms
     /// </summary>
     public class FWaiting : Form
     {
-        IWin32Window owner;
         private int locationwidth = 0;
         private int locationheight = 0;
 
@@ -63,8 +62,6 @@ namespace Administration.Forms
             //双缓存
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true); 
 
-            owner = _owner;
-
             //是否显示定位及进度
             lb_Pg.Visible = false;
             lbl_Waiting.Text = lblWaitingStr;
@@ -76,8 +73,6 @@ namespace Administration.Forms
 
             //双缓存
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true); 
-
-            owner = _owner;
 
             // Kept for Load, which centres the box inside an lw x lh area.
             locationwidth = lw;
