@@ -222,6 +222,7 @@ namespace Administration.Tests
                 Select(main, "tabAfterSales");
                 AfterSales_Single page = Ui.Find<AfterSales_Single>(main, "afterSales");
                 Assert.Equal(texts, new[] { "Txt1", "Txt2", "Txt3", "label1", "Txt4" }.Select(n => Ui.Find<Label>(page, n)).Select(l => l.Visible ? l.Text : null));
+                Assert.All(new[] { "Txt2", "Txt3", "label1", "Txt4", "label2" }, n => Assert.Equal(255, Ui.Find<Label>(page, n).ForeColor.A));
             }
         }
 

@@ -161,7 +161,7 @@ namespace Administration.Controls
             // 
             // Txt4
             // 
-            this.Txt4.ForeColor = Color.FromArgb(0, 0, 0, 0);
+            this.Txt4.ForeColor = Color.FromArgb(0, 0, 0);
             this.Txt4.Location = new Point(0, 69);
             this.Txt4.Margin = new Padding(0, 0, 0, 8);
             this.Txt4.Name = "Txt4";
@@ -171,7 +171,7 @@ namespace Administration.Controls
             // 
             // Txt3
             // 
-            this.Txt3.ForeColor = Color.FromArgb(0, 0, 0, 0);
+            this.Txt3.ForeColor = Color.FromArgb(0, 0, 0);
             this.Txt3.Location = new Point(0, 23);
             this.Txt3.Margin = new Padding(0, 0, 0, 8);
             this.Txt3.Name = "Txt3";
@@ -181,7 +181,7 @@ namespace Administration.Controls
             // 
             // Txt2
             // 
-            this.Txt2.ForeColor = Color.FromArgb(0, 0, 0, 0);
+            this.Txt2.ForeColor = Color.FromArgb(0, 0, 0);
             this.Txt2.Location = new Point(0, 0);
             this.Txt2.Margin = new Padding(0, 0, 0, 8);
             this.Txt2.Name = "Txt2";
@@ -215,7 +215,7 @@ namespace Administration.Controls
             // 
             // label1
             // 
-            this.label1.ForeColor = Color.FromArgb(0, 0, 0, 0);
+            this.label1.ForeColor = Color.FromArgb(0, 0, 0);
             this.label1.Location = new Point(0, 46);
             this.label1.Margin = new Padding(0, 0, 0, 8);
             this.label1.Name = "label1";
@@ -250,7 +250,7 @@ namespace Administration.Controls
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.ForeColor = Color.FromArgb(0, 0, 0, 0);
+            this.label2.ForeColor = Color.FromArgb(0, 0, 0);
             this.label2.Location = new Point(0, 5);
             this.label2.Margin = new Padding(0, 0, 0, 8);
             this.label2.Name = "label2";
